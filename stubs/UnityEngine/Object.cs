@@ -134,6 +134,14 @@ namespace UnityEngine
             return null;
         }
 
+        public T[] GetComponents<T>() where T : class
+        {
+            List<T> found = new List<T>();
+            foreach (Component c in components)
+                if (c is T) found.Add(c as T);
+            return found.ToArray();
+        }
+
         // A plain name finds the first active object of that name; a path (with '/') is followed
         // from a root ("/A/B") or from an object of the first name anywhere ("A/B"), active or not.
         public static GameObject Find(string name)
