@@ -64,18 +64,25 @@ public static class Host
         return tool;
     }
 
-    // Fills each GameObject field of the component, as the inspector would, with the object made
-    // under the field's name (case aside).
-    public static void Wire(MonoBehaviour component)
+    // Fills each GameObject field of the component that is still empty, as the inspector would,
+    // with the object made under the field's name (case aside), looking under `within` if given.
+    public static void Wire(MonoBehaviour component, GameObject within = null)
     {
         foreach (FieldInfo f in component.GetType().GetFields())
-            if (f.FieldType == typeof(GameObject))
+            if (f.FieldType == typeof(GameObject) && f.GetValue(component) == null)
                 foreach (GameObject go in made)
-                    if (string.Equals(go.name, f.Name, StringComparison.OrdinalIgnoreCase))
+                    if (string.Equals(go.name, f.Name, StringComparison.OrdinalIgnoreCase) && (within == null || IsUnder(go, within)))
                     {
                         f.SetValue(component, go);
                         break;
                     }
+    }
+
+    static bool IsUnder(GameObject go, GameObject root)
+    {
+        for (Transform t = go.transform; t != null; t = t.parent)
+            if (t == root.transform) return true;
+        return false;
     }
 
     public static void WireAll()
@@ -83,6 +90,29 @@ public static class Host
         foreach (GameObject go in made.ToArray())
             foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
                 Wire(b);
+    }
+
+    // UI Root/Camera, the main camera, with the sound manager and the patient's panel, which shows
+    // the patient's faces <face>1f to <face>4f (if any) when a tool hurts. The character chosen on the
+    // selection screen is saved as SelectedCharacterIndex.
+    public static GameObject Panel(string panelName, string face)
+    {
+        NewScene();
+        PlayerPrefs.SetInt("SelectedCharacterIndex", 1);
+        GameObject camera = Object("Camera", Object("UI Root"));
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        Sound(camera);
+        GameObject panel = Object(panelName, camera);
+        for (int i = 1; face != null && i <= 4; i++) Sprite(face + i + "f", panel, false);
+        return panel;
+    }
+
+    // Prefabs, kept out of play under an inactive holder; their copies are active.
+    public static void Prefabs(params string[] names)
+    {
+        GameObject holder = Object("Prefabs", null, false);
+        foreach (string name in names) Sprite(name, holder).AddComponent<ParticleSystem>();
     }
 
     public static SoundManager Sound(GameObject parent)
@@ -93,7 +123,7 @@ public static class Host
         sound.audioSource2 = go.AddComponent<AudioSource>();
         sound.audioSource3 = go.AddComponent<AudioSource>();
         foreach (FieldInfo f in typeof(SoundManager).GetFields())
-            if (f.FieldType == typeof(AudioClip)) f.SetValue(sound, new AudioClip(f.Name, f.Name == "backGroundMusic" ? 60f : 1f));
+            if (f.FieldType == typeof(AudioClip)) f.SetValue(sound, new AudioClip(f.Name, f.Name == "backGroundMusic" ? 60f : 0.5f));
         sound.muteBtn = Object("MuteButton", parent, false);
         return sound;
     }
@@ -117,22 +147,29 @@ public static class Host
         }
     }
 
-    // Keeps a tool's part on a problem until the problem is gone or the time is up, then lifts it.
-    public static bool Hold(GameObject part, GameObject problem, float seconds = 10f)
+    // Keeps a tool's part on a problem until it is done (by default, until the problem is gone) or
+    // the time is up, then lifts it.
+    public static bool Hold(GameObject part, GameObject problem, float seconds = 10f, Func<bool> done = null)
     {
+        if (done == null) done = () => !problem.activeInHierarchy;
         Collider a = part.GetComponent<Collider>(), b = problem.GetComponent<Collider>();
         Engine.Touch(a, b);
-        for (float t = 0f; t < seconds && problem.activeInHierarchy; t += FrameLength) Run(FrameLength);
+        for (float t = 0f; t < seconds && !done(); t += FrameLength) Run(FrameLength);
         Engine.Untouch(a, b);
-        return !problem.activeInHierarchy;
+        return done();
     }
 
     // Presses a tool, drags it over each problem in turn and releases it, as a person would. The UI
     // plug-in sends nothing to a tool whose collider is off, so a locked tool is not used.
     public static bool Use(GameObject tool, params GameObject[] problems)
     {
+        return Use(tool, "IncreaseTheLayerSortingOrder", problems);
+    }
+
+    public static bool Use(GameObject tool, string press, params GameObject[] problems)
+    {
         if (!tool.GetComponent<BoxCollider>().enabled) return false;
-        Send(tool, "IncreaseTheLayerSortingOrder");
+        Send(tool, press);
         Send(tool, "whenDraggingThisGameobject");
         foreach (GameObject problem in problems) Hold(tool.transform.GetChild(0).gameObject, problem);
         Send(tool, "ReleaseAndReposition");

@@ -24,16 +24,9 @@ public class FirstTreatment
 
     public static FirstTreatment Build()
     {
-        Host.NewScene();
-        // The character chosen on the selection screen.
-        PlayerPrefs.SetInt("SelectedCharacterIndex", 1);
         FirstTreatment scene = new FirstTreatment();
-        GameObject camera = Host.Object("Camera", Host.Object("UI Root"));
-        camera.tag = "MainCamera";
-        camera.AddComponent<Camera>();
-        scene.sound = Host.Sound(camera);
-        GameObject panel = Host.Object("MainGamePlayPanelForCharacter1(Clone)", camera);
-        for (int i = 1; i <= 4; i++) Host.Sprite("MainCharacter" + i + "f", panel, false);
+        GameObject panel = Host.Panel("MainGamePlayPanelForCharacter1(Clone)", "MainCharacter");
+        scene.sound = GameObject.Find("SoundManager").GetComponent<SoundManager>();
         GameObject level = Host.Object("forCharacterOneOne", panel);
         GameObject tools = Host.Object("Tools", level);
         GameObject problems = Host.Object("Problems", Host.Object("character", level));
@@ -48,14 +41,7 @@ public class FirstTreatment
         scene.nextButton = Host.Sprite("NextButton", panel, false);
         scene.homeButtonPanel = Host.Object("HomeButtonPanel", panel, false);
 
-        // Prefabs: kept out of play under an inactive holder; their copies are active.
-        GameObject prefabs = Host.Object("Prefabs", null, false);
-        foreach (string hint in new[] { "icepackTUT", "syringeTUT", "tweezerTUT", "footRollerTUT", "medSprayTUT" }) Host.Sprite(hint, prefabs);
-        Host.Object("particleEffectOnTeeth", prefabs).AddComponent<ParticleSystem>();
-        Host.Object("sprayParticle", prefabs).AddComponent<ParticleSystem>();
-        Host.Sprite("injectionForFungus", prefabs);
-        Host.Sprite("needleForChocolateRemoving", prefabs);
-        Host.Sprite("whitegoo", prefabs);
+        Host.Prefabs("icepackTUT", "syringeTUT", "tweezerTUT", "footRollerTUT", "medSprayTUT", "particleEffectOnTeeth", "sprayParticle", "injectionForFungus", "needleForChocolateRemoving", "whitegoo");
 
         level.AddComponent<ToolColliderEnableDisableScriptForCharacterFirst>();
         Host.WireAll();
