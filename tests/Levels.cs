@@ -1,0 +1,142 @@
+// Test helpers: the treatment levels' scenes built in code, as Unity would load them, and the
+// person's moves on them, through the start's Host.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+public class Level
+{
+    readonly Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
+    public readonly GameObject panel, root, tools, problems;
+
+    // <panel>/<level>/Tools and <panel>/<level>/character/Problems.
+    public Level(string panelName, string face, string levelName)
+    {
+        panel = Host.Panel(panelName, face);
+        root = Add(Host.Object(levelName, panel));
+        tools = Host.Object("Tools", root);
+        problems = Host.Object("Problems", Host.Object("character", root));
+        Add(Host.Sprite("HomeButtonPanel", panel, false));
+    }
+
+    public GameObject this[string name] { get { return objects[name]; } }
+
+    public GameObject Part(string tool)
+    {
+        return this[tool].transform.GetChild(0).gameObject;
+    }
+
+    public GameObject Add(GameObject go, string key = null)
+    {
+        objects[key ?? go.name] = go;
+        return go;
+    }
+
+    public void Tools<M, G>(GameObject parent, string prefix, params string[] names) where M : MonoBehaviour, new() where G : MonoBehaviour, new()
+    {
+        foreach (string name in names) Add(Host.Tool<M, G>(name, parent), prefix + name);
+    }
+
+    public void Problems(GameObject parent, params string[] names)
+    {
+        foreach (string name in names) Add(Host.Problem(name, parent));
+    }
+
+    public void Sprites(GameObject parent, bool active, params string[] names)
+    {
+        foreach (string name in names) Add(Host.Sprite(name, parent, active));
+    }
+
+    // Sprites with an Animator that starts switched off, and with their renderer off if hidden.
+    public void Animated(GameObject parent, bool drawn, params string[] names)
+    {
+        foreach (string name in names)
+        {
+            GameObject go = Add(Host.Sprite(name, parent));
+            go.AddComponent<Animator>().enabled = false;
+            go.GetComponent<SpriteRenderer>().enabled = drawn;
+        }
+    }
+
+    public void Stars(GameObject parent, int count, string prefix = "")
+    {
+        for (int i = 1; i <= count; i++) Add(Host.Sprite("Star" + i, parent, false), prefix + "Star" + i);
+    }
+
+    // A problem drawn only once a tool treats it.
+    public void Hidden(GameObject parent, params string[] names)
+    {
+        foreach (string name in names) Add(Host.Problem(name, parent)).GetComponent<SpriteRenderer>().enabled = false;
+    }
+
+    // Segments of a cut that a needle follows: only the first can be touched at the start.
+    public void Segments(GameObject parent, params string[] names)
+    {
+        Problems(parent, names);
+        for (int i = 1; i < names.Length; i++) this[names[i]].GetComponent<Collider>().enabled = false;
+    }
+
+    public bool Active(string name)
+    {
+        return this[name].activeSelf;
+    }
+
+    public bool Drawn(string name)
+    {
+        return this[name].GetComponent<SpriteRenderer>().enabled;
+    }
+
+    // Presses the tool, drags it over each problem until it is gone, and releases it.
+    public void Treat(string tool, params string[] names)
+    {
+        TreatWith(tool, "IncreaseTheLayerSortingOrder", names);
+    }
+
+    public void TreatWith(string tool, string press, params string[] names)
+    {
+        GameObject[] targets = Array.ConvertAll(names, n => this[n]);
+        Assert.True(Host.Use(this[tool], press, targets), tool + " is locked");
+        foreach (GameObject target in targets) Assert.False(target.activeSelf, target.name + " is still there");
+    }
+
+    // Presses the tool, holds it on the problem until `done`, and releases it.
+    public void HoldUntil(string tool, string name, Func<bool> done, string press = "IncreaseTheLayerSortingOrder")
+    {
+        Assert.True(this[tool].GetComponent<BoxCollider>().enabled, tool + " is locked");
+        Host.Send(this[tool], press);
+        Host.Send(this[tool], "whenDraggingThisGameobject");
+        Assert.True(Host.Hold(Part(tool), this[name], 10f, done), tool + " on " + name);
+        Host.Send(this[tool], "ReleaseAndReposition");
+        Host.Run(1f);
+    }
+
+    // Drags a needle along the segments of a cut, one after the other.
+    public void Stitch(string tool, string press, params string[] segments)
+    {
+        Assert.True(this[tool].GetComponent<BoxCollider>().enabled, tool + " is locked");
+        Host.Send(this[tool], press);
+        Host.Send(this[tool], "whenDraggingThisGameobject");
+        foreach (string name in segments)
+        {
+            Collider c = this[name].GetComponent<Collider>();
+            Assert.True(Host.Hold(Part(tool), this[name], 2f, () => !c.enabled || !c.gameObject.activeInHierarchy), tool + " on " + name);
+        }
+        Host.Send(this[tool], "ReleaseAndReposition");
+        Host.Run(1f);
+    }
+}
+
+public abstract class SceneTest
+{
+    protected SceneTest()
+    {
+        PlayerPrefs.DeleteAll();
+        Host.NewScene();
+    }
+
+    protected static GameObject Path(string path)
+    {
+        return GameObject.Find(path);
+    }
+}
