@@ -4,14 +4,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // The decorations: pendulum, background fit, spray flicker and draw order.
-public class DecorationTests
+public class DecorationTests : SceneTest
 {
-    public DecorationTests()
-    {
-        Engine.Clear();
-        PlayerPrefs.DeleteAll();
-    }
-
     [Fact]
     public void PendulumSwingsTheZTiltBetweenMinusAngleAndAngleKeepingXAndY()
     {

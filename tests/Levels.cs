@@ -2,6 +2,7 @@
 // person's moves on them, through the start's Host.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -127,12 +128,23 @@ public class Level
     }
 }
 
-public abstract class SceneTest
+// Each test starts on an empty scene with no saved preferences, and fails if a script threw.
+public abstract class SceneTest : IDisposable
 {
+    readonly StringWriter errors = new StringWriter();
+    readonly TextWriter standardError = Console.Error;
+
     protected SceneTest()
     {
         PlayerPrefs.DeleteAll();
         Host.NewScene();
+        Console.SetError(errors);
+    }
+
+    public void Dispose()
+    {
+        Console.SetError(standardError);
+        Assert.Equal("", errors.ToString());
     }
 
     protected static GameObject Path(string path)
