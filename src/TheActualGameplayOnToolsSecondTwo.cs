@@ -172,7 +172,7 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 			{
 				TweezerBug1.SetActive(false);
 			}
-			else if (RednessBug2.activeInHierarchy == false)
+			if (RednessBug2.activeInHierarchy == false)
 			{
 				TweezerBug2.SetActive(false);
 			}
