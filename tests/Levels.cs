@@ -34,9 +34,17 @@ public class Level
         return go;
     }
 
+    readonly List<GameObject> toolList = new List<GameObject>();
+
     public void Tools<M, G>(GameObject parent, string prefix, params string[] names) where M : MonoBehaviour, new() where G : MonoBehaviour, new()
     {
-        foreach (string name in names) Add(Host.Tool<M, G>(name, parent), prefix + name);
+        foreach (string name in names) toolList.Add(Add(Host.Tool<M, G>(name, parent), prefix + name));
+    }
+
+    // Sets an inspector field that the tools' parts share.
+    public void EachPart<G>(Action<G> set) where G : MonoBehaviour
+    {
+        foreach (GameObject tool in toolList) set(tool.transform.GetChild(0).GetComponent<G>());
     }
 
     public void Problems(GameObject parent, params string[] names)

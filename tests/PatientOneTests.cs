@@ -110,8 +110,7 @@ public class PatientOneTests : SceneTest
         l.Stars(l.tools, 5);
         l.Problems(l.problems, "Nail", "GreenCrack1", "GreenCrack2", "GreenCrack3", "Ulcer", "NailRedness1", "NailRedness2", "NailCut");
         l.Animated(l.tools, true, "TweezerCottonNailAnimation");
-        foreach (string tool in new[] { "TweezerNail", "FootRollerNail", "TweezerCottonNail", "MedSprayNail", "BandAidNail" })
-            l.Part(tool).GetComponent<TheActualGameplayOnToolsFirstTwo>().TweezerCottonNail = l["TweezerCottonNailAnimation"];
+        l.EachPart<TheActualGameplayOnToolsFirstTwo>(part => part.TweezerCottonNail = l["TweezerCottonNailAnimation"]);
         l.Sprites(l.panel, false, "NextButton");
         Host.Prefabs("tweezerNailTUT", "footRollerNailTUT", "tweezerCottonNailTUT", "medSprayNailTUT", "bandAidNailTUT", "particleEffectOnTeeth", "injectionForFungus", "needleForChocolateRemoving", "sprayParticle", "brushFogParticle", "whitegoo");
         l.root.AddComponent<ToolColliderEnableDisableScriptForCharacterFirstTwo>();
