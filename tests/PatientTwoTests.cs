@@ -16,10 +16,10 @@ public class PatientTwoTests : SceneTest
         return l;
     }
 
+    // The broken-bones panel, shown after the x-ray.
     static GameObject BonesPanel(Level l, string name)
     {
-        GameObject bones = l.Add(Host.Object(name, l.root, false));
-        return bones;
+        return l.Add(Host.Object(name, l.root, false));
     }
 
     [Fact]
