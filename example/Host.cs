@@ -39,9 +39,9 @@ public static class Host
     }
 
     // A problem on the foot: it fades under a tool and, once done, sparkles and hides.
-    public static GameObject Problem(string name, GameObject parent, bool active = true)
+    public static GameObject Problem(string name, GameObject parent)
     {
-        GameObject go = Sprite(name, parent, active);
+        GameObject go = Sprite(name, parent);
         go.AddComponent<BoxCollider>();
         go.AddComponent<TweenAlpha>();
         go.tag = "Stars";

@@ -19,7 +19,7 @@ public class FirstTreatment
     public readonly Dictionary<string, GameObject> tools = new Dictionary<string, GameObject>();
     public readonly Dictionary<string, GameObject> problems = new Dictionary<string, GameObject>();
     public readonly List<GameObject> stars = new List<GameObject>();
-    public GameObject nextButton, homeButtonPanel;
+    public GameObject nextButton;
     public SoundManager sound;
 
     public static FirstTreatment Build()
@@ -39,7 +39,7 @@ public class FirstTreatment
         for (int i = 1; i <= 5; i++) scene.stars.Add(Host.Sprite("Star" + i, tools, false));
         Host.Sprite("IceEffect", scene.tools["IcePack"]);
         scene.nextButton = Host.Sprite("NextButton", panel, false);
-        scene.homeButtonPanel = Host.Object("HomeButtonPanel", panel, false);
+        Host.Object("HomeButtonPanel", panel, false);
 
         Host.Prefabs("icepackTUT", "syringeTUT", "tweezerTUT", "footRollerTUT", "medSprayTUT", "particleEffectOnTeeth", "sprayParticle", "injectionForFungus", "needleForChocolateRemoving", "whitegoo");
 

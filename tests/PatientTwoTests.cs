@@ -127,7 +127,6 @@ public class PatientTwoTests : SceneTest
         Assert.False(l.Active("BrokenBonesSceneSecond"));
         Host.Run(2f);
         Assert.True(l.Active("BrokenBonesSceneSecond"));
-        Collider whiteness = l["BoneWhiteness"].GetComponent<Collider>();
         Host.Send(l["VaccumPipeSwell"], Second);
         Host.Send(l["VaccumPipeSwell"], "whenDraggingThisGameobject");
         Host.Hold(l.Part("VaccumPipeSwell"), l["BoneWhiteness"], 1.5f);

@@ -96,7 +96,7 @@ namespace UnityEngine
         // From Play until Stop, or until a clip that does not loop has played its length.
         public bool isPlaying
         {
-            get { return playing && (loop || Engine.Now - startedAt < clip.length); }
+            get { return playing && clip != null && (loop || Engine.Now - startedAt < clip.length); }
         }
 
         public void Play()
