@@ -159,21 +159,24 @@ public static class Host
         return done();
     }
 
-    // Presses a tool, drags it over each problem in turn and releases it, as a person would. The UI
-    // plug-in sends nothing to a tool whose collider is off, so a locked tool is not used.
+    // Presses a tool, drags it over each problem in turn until that problem is done (by default,
+    // until it is gone) and releases it, as a person would. The UI plug-in sends nothing to a tool
+    // whose collider is off, so a locked tool is not used. Says whether every problem got done.
     public static bool Use(GameObject tool, params GameObject[] problems)
     {
-        return Use(tool, "IncreaseTheLayerSortingOrder", problems);
+        return Use(tool, "IncreaseTheLayerSortingOrder", null, problems);
     }
 
-    public static bool Use(GameObject tool, string press, params GameObject[] problems)
+    public static bool Use(GameObject tool, string press, Func<GameObject, bool> done, params GameObject[] problems)
     {
         if (!tool.GetComponent<BoxCollider>().enabled) return false;
         Send(tool, press);
         Send(tool, "whenDraggingThisGameobject");
-        foreach (GameObject problem in problems) Hold(tool.transform.GetChild(0).gameObject, problem);
+        bool all = true;
+        foreach (GameObject problem in problems)
+            all &= Hold(tool.transform.GetChild(0).gameObject, problem, 10f, done == null ? null : () => done(problem));
         Send(tool, "ReleaseAndReposition");
         Run(1f);
-        return true;
+        return all;
     }
 }

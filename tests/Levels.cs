@@ -105,34 +105,22 @@ public class Level
     public void TreatWith(string tool, string press, params string[] names)
     {
         GameObject[] targets = Array.ConvertAll(names, n => this[n]);
-        Assert.True(Host.Use(this[tool], press, targets), tool + " is locked");
+        Assert.True(Host.Use(this[tool], press, null, targets), tool + " is locked or left a problem");
         foreach (GameObject target in targets) Assert.False(target.activeSelf, target.name + " is still there");
     }
 
     // Presses the tool, holds it on the problem until `done`, and releases it.
     public void HoldUntil(string tool, string name, Func<bool> done, string press = "IncreaseTheLayerSortingOrder")
     {
-        Assert.True(this[tool].GetComponent<BoxCollider>().enabled, tool + " is locked");
-        Host.Send(this[tool], press);
-        Host.Send(this[tool], "whenDraggingThisGameobject");
-        Assert.True(Host.Hold(Part(tool), this[name], 10f, done), tool + " on " + name);
-        Host.Send(this[tool], "ReleaseAndReposition");
-        Host.Run(1f);
+        Assert.True(Host.Use(this[tool], press, problem => done(), this[name]), tool + " on " + name);
     }
 
-    // Drags a needle along the segments of a cut, one after the other.
+    // Drags a needle along the segments of a cut, one after the other: each is done once it can no
+    // longer be touched.
     public void Stitch(string tool, string press, params string[] segments)
     {
-        Assert.True(this[tool].GetComponent<BoxCollider>().enabled, tool + " is locked");
-        Host.Send(this[tool], press);
-        Host.Send(this[tool], "whenDraggingThisGameobject");
-        foreach (string name in segments)
-        {
-            Collider c = this[name].GetComponent<Collider>();
-            Assert.True(Host.Hold(Part(tool), this[name], 2f, () => !c.enabled || !c.gameObject.activeInHierarchy), tool + " on " + name);
-        }
-        Host.Send(this[tool], "ReleaseAndReposition");
-        Host.Run(1f);
+        Func<GameObject, bool> passed = s => !s.GetComponent<Collider>().enabled || !s.activeInHierarchy;
+        Assert.True(Host.Use(this[tool], press, passed, Array.ConvertAll(segments, n => this[n])), tool + " along " + segments[0]);
     }
 }
 
