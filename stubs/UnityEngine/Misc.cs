@@ -1,7 +1,8 @@
 // Stand-in for the rest of the Unity engine that src/ calls: Time, Screen, Resources (the art is
 // missing, so a load gives a blank placeholder sprite), PlayerPrefs (kept in memory), Debug,
 // WaitForSeconds, Touch and RaycastHit (declared only), Texture2D (no screen: ReadPixels leaves the
-// pixels blank, EncodeToPNG writes a real PNG), and the Android bridge (the phone is not here:
+// pixels blank and, as the engine does, logs an error for a rectangle that leaves the screen or the
+// texture; EncodeToPNG writes a real PNG), and the Android bridge (the phone is not here:
 // each call is logged with its arguments). UnityEngine.UI and UnityEngine.SceneManagement are
 // imported by src/ and left empty.
 using System;
@@ -97,6 +98,9 @@ namespace UnityEngine
 
         public void ReadPixels(Rect source, int destX, int destY)
         {
+            if (source.x < 0 || source.y < 0 || source.x + source.width > Screen.width
+                || source.y + source.height > Screen.height || destX + source.width > width || destY + source.height > height)
+                Console.Error.WriteLine("ReadPixels: trying to read pixels out of bounds");
         }
 
         public void Apply()
