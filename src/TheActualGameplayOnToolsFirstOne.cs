@@ -298,19 +298,19 @@ public class TheActualGameplayOnToolsFirstOne : MonoBehaviour
                     if (countForSound == 1)
                     {
                         SoundManager.instance.SprayingOnProblems();
-                        count += 1;
-                        injectionForFungusPositioning = Instantiate(injectionForFungus) as GameObject;
-                        injectionForFungusPositioning.transform.parent = other.transform;
-                        injectionForFungusPositioning.transform.localScale = new Vector3(1f, 1f, 1f);
-                        injectionForFungusPositioning.transform.localPosition = new Vector3(-1f, -0.72f, 1f);
-                        injectionForFungusPositioning.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
-                        sprayParticlePositioning = Instantiate(sprayParticle) as GameObject;
-                        sprayParticlePositioning.transform.parent = other.transform;
-                        sprayParticlePositioning.transform.localScale = new Vector3(1f, 1f, 1f);
-                        sprayParticlePositioning.transform.localPosition = new Vector3(-0.27f, 0f, 0f);
-                        sprayParticlePositioning.transform.localRotation = Quaternion.Euler(0f, 180f, -90f);
-                        StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
                     }
+                    count += 1;
+                    injectionForFungusPositioning = Instantiate(injectionForFungus) as GameObject;
+                    injectionForFungusPositioning.transform.parent = other.transform;
+                    injectionForFungusPositioning.transform.localScale = new Vector3(1f, 1f, 1f);
+                    injectionForFungusPositioning.transform.localPosition = new Vector3(-1f, -0.72f, 1f);
+                    injectionForFungusPositioning.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
+                    sprayParticlePositioning = Instantiate(sprayParticle) as GameObject;
+                    sprayParticlePositioning.transform.parent = other.transform;
+                    sprayParticlePositioning.transform.localScale = new Vector3(1f, 1f, 1f);
+                    sprayParticlePositioning.transform.localPosition = new Vector3(-0.27f, 0f, 0f);
+                    sprayParticlePositioning.transform.localRotation = Quaternion.Euler(0f, 180f, -90f);
+                    StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
                 }
                 else if (other.GetComponent<Collider>().name == "HeelCrack1" && count == 0)
                 {

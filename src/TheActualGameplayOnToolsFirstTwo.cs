@@ -372,6 +372,7 @@ public class TheActualGameplayOnToolsFirstTwo : MonoBehaviour
 
 				}
 				
+				count++;
 
 				//Start Coroutine To Disable Gameobject after its done using it - > This is because the particle effects continues even after the whole code for running the particle system at a position via code is called.
 				StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));

@@ -184,6 +184,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
                     if (!SoundManager.instance.audioSource2.isPlaying)
                     {
                         SoundManager.instance.ScissorCut();
+                    }
 
 			             if(other.GetComponent<Collider> ().name == "Hair1")
 			             {
@@ -220,7 +221,6 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 				            other.GetComponent<SpriteRenderer>().enabled = false;
 				            this.gameObject.GetComponent<BoxCollider>().enabled = false;
 			             } 
-                    }
                 }
 			}
 		}
@@ -270,9 +270,8 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 				       brushFogParticlePositioning.transform.localPosition = new Vector3(-78,-186,0);
 				       brushFogParticlePositioning.transform.localRotation = Quaternion.Euler(0.0f, 0.0f , 0.0f);
 			      } 
+                    StartCoroutine (HideGameobjectAfterItsDone (other.gameObject));
                 }
-
-			      StartCoroutine (HideGameobjectAfterItsDone (other.gameObject));
 			}
 	    }
 
@@ -392,9 +391,8 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 				     brushFogParticlePositioning.transform.localPosition = new Vector3(-113,122,0);
 				     brushFogParticlePositioning.transform.localRotation = Quaternion.Euler(0.0f, 0.0f , 0.0f);
 			      }
+                    StartCoroutine (HideGameobjectAfterItsDone (other.gameObject));
                 }
-
-			    StartCoroutine (HideGameobjectAfterItsDone (other.gameObject));
 			}
 		}
 

@@ -226,7 +226,10 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     other.gameObject.GetComponent<SpriteRenderer>().enabled = true;
                 }
 
-                StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                if (countForSound == 1)
+                {
+                    StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                }
                 problemToBeSolvedByRemovingAlpha = other.gameObject;
 
              }
@@ -248,7 +251,10 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     GameObject.Find("MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/Tools/Cut").GetComponent<Animator>().enabled = true;
                     other.gameObject.GetComponent<SpriteRenderer>().enabled = true;
 
-                    StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                    if (countForSound == 1)
+                    {
+                        StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                    }
                     problemToBeSolvedByRemovingAlpha = other.gameObject;
                 
 
@@ -271,8 +277,11 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     GameObject.Find("MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/Tools/BandageSwell").GetComponent<Animator>().enabled = true;
                     other.gameObject.GetComponent<SpriteRenderer>().enabled = true;
                 
-                Invoke("Bandage",1.5f);
+                if (countForSound == 1)
+                {
+                    Invoke("Bandage",1.5f);
                     StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                }
 
             }
             
@@ -296,29 +305,29 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     brushFogParticlePositioning.transform.localScale = new Vector3(1, 1, 1);
                     brushFogParticlePositioning.transform.localPosition = new Vector3(-0.89f, 4.42f, 0);
                     brushFogParticlePositioning.transform.localRotation = Quaternion.Euler(0, 0, -54); 
+                }
 
-                    other.GetComponent<Collider>().GetComponent<TweenAlpha>().from = other.GetComponent<SpriteRenderer>().color.a;
-                    other.GetComponent<Collider>().GetComponent<TweenAlpha>().to = 0f;
-                    other.GetComponent<Collider>().GetComponent<TweenAlpha>().ResetToBeginning();
-                    other.GetComponent<Collider>().GetComponent<TweenAlpha>().Play();
-                    problemToBeSolvedByRemovingAlpha = other.gameObject;
+                other.GetComponent<Collider>().GetComponent<TweenAlpha>().from = other.GetComponent<SpriteRenderer>().color.a;
+                other.GetComponent<Collider>().GetComponent<TweenAlpha>().to = 0f;
+                other.GetComponent<Collider>().GetComponent<TweenAlpha>().ResetToBeginning();
+                other.GetComponent<Collider>().GetComponent<TweenAlpha>().Play();
+                problemToBeSolvedByRemovingAlpha = other.gameObject;
 
-                    //multiple issues on each swell part
-                    if (other.GetComponent<Collider>().GetComponent<SpriteRenderer>().color.a <= .2f && count == 0)
+                //multiple issues on each swell part
+                if (other.GetComponent<Collider>().GetComponent<SpriteRenderer>().color.a <= .2f && count == 0)
+                {
+
+                    if (other.GetComponent<Collider>().name == "BoneWhiteness")
                     {
-
-                        if (other.GetComponent<Collider>().name == "BoneWhiteness")
-                        {
-                            count++;
-                            particleSystemPositioningGameobject = (GameObject)Instantiate(particleEffectOnTeeth);
-                            particleSystemPositioningGameobject.transform.parent = other.transform;
-                            particleSystemPositioningGameobject.transform.localPosition = new Vector3(.01447146f, -.06212182f, 2.148542e-05f);
-                            StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
-                        }
-
-
-
+                        count++;
+                        particleSystemPositioningGameobject = (GameObject)Instantiate(particleEffectOnTeeth);
+                        particleSystemPositioningGameobject.transform.parent = other.transform;
+                        particleSystemPositioningGameobject.transform.localPosition = new Vector3(.01447146f, -.06212182f, 2.148542e-05f);
+                        StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
                     }
+
+
+
                 }
 
                 
@@ -373,8 +382,8 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                         }
                         brushFogParticlePositioning.transform.localRotation = Quaternion.Euler(0, 0, 0);
                     }
+                    StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
                 }
-                StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
             }
         }
 

@@ -336,8 +336,8 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 						brushFogParticlePositioning.transform.localPosition = new Vector3(-172f, 75.1f, 0f);
 						brushFogParticlePositioning.transform.localRotation = Quaternion.Euler(0f, 0f, 0);
 					}
+					StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
 				}
-				StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
 			}
 		}
 		else if (GetComponent<Collider>().name == "BonePlateBugPartToBeUsed")
@@ -362,8 +362,8 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 						brushFogParticlePositioning.transform.localRotation = Quaternion.Euler(0f, 0f, -10f);
 						GameObject.Find("MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoThree/BrokenBonesSceneThird/Problems/BrokenBoneBug2").GetComponent<SpriteRenderer>().enabled = true;
 					}
+					StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
 				}
-				StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
 			}
 		}
 		else if (GetComponent<Collider>().name == "SurgicalNeedleBugPartToBeUsed")

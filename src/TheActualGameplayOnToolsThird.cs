@@ -185,8 +185,10 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 			if (other.GetComponent<Collider> ().name == "Cuticle11" || other.GetComponent<Collider> ().name == "Cuticle12" || other.GetComponent<Collider> ().name == "Cuticle2" ||
 				other.GetComponent<Collider> ().name == "Cuticle41" || other.GetComponent<Collider> ().name == "Cuticle42" || other.GetComponent<Collider> ().name == "Cuticle5") {
 				countForSound++;
-				if (countForSound == 1 && !SoundManager.instance.audioSource2.isPlaying) {
-					SoundManager.instance.ScissorCut ();
+				if (countForSound == 1) {
+					if (!SoundManager.instance.audioSource2.isPlaying) {
+						SoundManager.instance.ScissorCut ();
+					}
 					if (other.GetComponent<Collider> ().name == "Cuticle11") {
 						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;

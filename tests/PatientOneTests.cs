@@ -79,7 +79,13 @@ public class PatientOneTests : SceneTest
         Level l = SecondTreatment();
         l.Treat("TweezerGlass", "Glass1", "Glass2", "Glass3");
         Assert.True(l.Active("Star1"));
-        l.Treat("MedSprayGlass", "ToeCrack", "HeelCrack1", "HeelCrack2");
+        // The spray resting on a heel crack and the toe crack at once treats one, then the other.
+        Collider spray = l.Part("MedSprayGlass").GetComponent<Collider>(), heel = l["HeelCrack1"].GetComponent<Collider>();
+        Engine.Touch(spray, heel);
+        l.Treat("MedSprayGlass", "ToeCrack");
+        Engine.Untouch(spray, heel);
+        Assert.False(l.Active("HeelCrack1"));
+        l.Treat("MedSprayGlass", "HeelCrack2");
         Assert.True(l.Active("Star2"));
         l.Treat("TweezerCottonGlass", "RednessGlass1", "RednessGlass2", "RednessGlass3");
         Assert.Equal("TweezerGlass3", l["TweezerGlass3"].GetComponent<Animator>().state);

@@ -117,9 +117,12 @@ public class PatientTwoTests : SceneTest
         Assert.True(l.Drawn("LotionOnSwell"));
         Assert.False(l.Active("ApplyLotion"));
         Assert.False(l["LotionOnSwell"].GetComponent<Collider>().enabled);
-        l.HoldUntil("KnifeSwell", "CutSwell", () => l.Active("Star2"));
+        string heard = null;
+        l.HoldUntil("KnifeSwell", "CutSwell", () => { heard = SoundManager.instance.audioSource2.clip?.name; return l.Active("Star2"); });
         Assert.False(l.Active("Cut"));
-        Assert.Equal("xray", SoundManager.instance.audioSource2.clip.name);
+        // The x-ray starts once, as the cut is done, and not again after the knife is lifted.
+        Assert.Equal("xray", heard);
+        Assert.Null(SoundManager.instance.audioSource2.clip);
 
         // The x-ray: the blue overlay after 3 s, the broken-bones panel 5 s after the cut.
         Host.Run(2.5f);
@@ -127,12 +130,7 @@ public class PatientTwoTests : SceneTest
         Assert.False(l.Active("BrokenBonesSceneSecond"));
         Host.Run(2f);
         Assert.True(l.Active("BrokenBonesSceneSecond"));
-        Host.Send(l["VaccumPipeSwell"], Second);
-        Host.Send(l["VaccumPipeSwell"], "whenDraggingThisGameobject");
-        Host.Hold(l.Part("VaccumPipeSwell"), l["BoneWhiteness"], 1.5f);
-        Assert.True(Host.Hold(l.Part("VaccumPipeSwell"), l["BoneWhiteness"]));
-        Host.Send(l["VaccumPipeSwell"], "ReleaseAndReposition");
-        Host.Run(1f);
+        l.TreatWith("VaccumPipeSwell", Second, "BoneWhiteness");
         Assert.True(l.Active("BonesStar6"));
         l.TreatWith("BoneOintmentSwell", Second, "BoneRedness1", "BoneRedness2", "BoneYellowness");
         Assert.True(l.Active("BonesStar7"));
