@@ -222,6 +222,7 @@ using UnityEngine.UI;
 
                 PlayerPrefs.SetInt("ThirdScene",1);
                 NextButtonInSecondScene.SetActive(true);
+                step8 = false;
             }
         }
 

@@ -124,6 +124,7 @@ using UnityEngine;
                 StartCoroutine(FirstFinger());
                 PlayerPrefs.SetInt("FingerScreen1", 1);
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Star1").SetActive(true);
+                step5 = false;
             }
         }
 

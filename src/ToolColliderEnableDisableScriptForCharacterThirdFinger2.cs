@@ -106,6 +106,7 @@ using UnityEngine;
                 StartCoroutine(FirstFinger());
                 PlayerPrefs.SetInt("FingerScreen2", 2);
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Star2").SetActive(true);
+                step4 = false;
             }
         }
 

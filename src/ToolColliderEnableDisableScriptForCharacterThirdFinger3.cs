@@ -14,8 +14,8 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger3 : MonoBehav
 	public GameObject TweezerCottonFinger;
 	public GameObject FootFile;
 	/// <summary>
-	/// step1 and step3 each set the next flag before clearing their own, so only one handover block
-	/// is checked per frame.
+	/// step1, step3 and step4 each set the next flag before clearing their own, so only one
+	/// handover block is checked per frame.
 	/// </summary>
 	bool step1 = false;
 	bool step2 = false;
@@ -86,6 +86,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger3 : MonoBehav
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Finger3").SetActive (false);
 			Destroy (FootFileTUTProp);
 			step5 = true;
+			step4 = false;
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/Tools/Magnifier").GetComponent<BoxCollider> ().enabled = true;
 			StartCoroutine (FirstFinger ());
 			// The saved value is the finger number.

@@ -109,6 +109,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 			// Saved progress key for this finger; the stored value is the finger number.
 			PlayerPrefs.SetInt ("FingerScreen4", 4);
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Star4").SetActive (true);
+			step5 = false;
 		}
 			
 	}

@@ -91,6 +91,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger5 : MonoBehav
 			// ToolColliderEnableDisableScriptForCharacterThirdFingers lights the tools star; it is
 			// kept in PlayerPrefs, so it persists between sessions.
 			PlayerPrefs.SetInt ("MagnifierStar", 1);
+			step5 = false;
 		}
 			
 	}
