@@ -234,7 +234,7 @@ public class TheActualGameplayOnToolsFirstOne : MonoBehaviour
                     }
                 }
                 count += 1;
-                needleForChocolateRemovingPositioning = Instantiate(needleForChocolateRemoving) as GameObject;
+                needleForChocolateRemovingPositioning = Instantiate(needleForChocolateRemoving);
                 needleForChocolateRemovingPositioning.transform.parent = other.transform;
                 needleForChocolateRemovingPositioning.transform.localScale = new Vector3(1f, 1f, 1f);
                 needleForChocolateRemovingPositioning.transform.localPosition = new Vector3(0.85f, 0.65f, 1f);
@@ -254,7 +254,7 @@ public class TheActualGameplayOnToolsFirstOne : MonoBehaviour
                     }
                 }
                 count += 1;
-                needleForChocolateRemovingPositioning = Instantiate(needleForChocolateRemoving) as GameObject;
+                needleForChocolateRemovingPositioning = Instantiate(needleForChocolateRemoving);
                 needleForChocolateRemovingPositioning.transform.parent = other.transform;
                 needleForChocolateRemovingPositioning.transform.localScale = new Vector3(1f, 1f, 1f);
                 needleForChocolateRemovingPositioning.transform.localPosition = new Vector3(0.679f, 0.668f, 1f);
@@ -274,7 +274,7 @@ public class TheActualGameplayOnToolsFirstOne : MonoBehaviour
                     }
                 }
                 count += 1;
-                needleForChocolateRemovingPositioning = Instantiate(needleForChocolateRemoving) as GameObject;
+                needleForChocolateRemovingPositioning = Instantiate(needleForChocolateRemoving);
                 needleForChocolateRemovingPositioning.transform.parent = other.transform;
                 needleForChocolateRemovingPositioning.transform.localScale = new Vector3(1f, 1f, 1f);
                 needleForChocolateRemovingPositioning.transform.localPosition = new Vector3(-0.65f, 0.869f, 1f);
@@ -300,12 +300,12 @@ public class TheActualGameplayOnToolsFirstOne : MonoBehaviour
                         SoundManager.instance.SprayingOnProblems();
                     }
                     count += 1;
-                    injectionForFungusPositioning = Instantiate(injectionForFungus) as GameObject;
+                    injectionForFungusPositioning = Instantiate(injectionForFungus);
                     injectionForFungusPositioning.transform.parent = other.transform;
                     injectionForFungusPositioning.transform.localScale = new Vector3(1f, 1f, 1f);
                     injectionForFungusPositioning.transform.localPosition = new Vector3(-1f, -0.72f, 1f);
                     injectionForFungusPositioning.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
-                    sprayParticlePositioning = Instantiate(sprayParticle) as GameObject;
+                    sprayParticlePositioning = Instantiate(sprayParticle);
                     sprayParticlePositioning.transform.parent = other.transform;
                     sprayParticlePositioning.transform.localScale = new Vector3(1f, 1f, 1f);
                     sprayParticlePositioning.transform.localPosition = new Vector3(-0.27f, 0f, 0f);
@@ -321,12 +321,12 @@ public class TheActualGameplayOnToolsFirstOne : MonoBehaviour
                         SoundManager.instance.SprayingOnProblems();
                     }
                     count += 1;
-                    injectionForFungusPositioning = Instantiate(injectionForFungus) as GameObject;
+                    injectionForFungusPositioning = Instantiate(injectionForFungus);
                     injectionForFungusPositioning.transform.parent = other.transform;
                     injectionForFungusPositioning.transform.localScale = new Vector3(1f, 1f, 1f);
                     injectionForFungusPositioning.transform.localPosition = new Vector3(-1f, -0.7f, 1f);
                     injectionForFungusPositioning.transform.localRotation = Quaternion.Euler(0f, 0f, 0f);
-                    sprayParticlePositioning = Instantiate(sprayParticle) as GameObject;
+                    sprayParticlePositioning = Instantiate(sprayParticle);
                     sprayParticlePositioning.transform.parent = other.transform;
                     sprayParticlePositioning.transform.localScale = new Vector3(1f, 1f, 1f);
                     sprayParticlePositioning.transform.localPosition = new Vector3(-0.35f, 0f, 0f);
@@ -342,12 +342,12 @@ public class TheActualGameplayOnToolsFirstOne : MonoBehaviour
                         SoundManager.instance.SprayingOnProblems();
                     }
                     count += 1;
-                    injectionForFungusPositioning = Instantiate(injectionForFungus) as GameObject;
+                    injectionForFungusPositioning = Instantiate(injectionForFungus);
                     injectionForFungusPositioning.transform.parent = other.transform;
                     injectionForFungusPositioning.transform.localScale = new Vector3(1f, 1f, 1f);
                     injectionForFungusPositioning.transform.localPosition = new Vector3(1.2f, -0.61f, 1f);
                     injectionForFungusPositioning.transform.localRotation = Quaternion.Euler(0f, 180f, 0f);
-                    sprayParticlePositioning = Instantiate(sprayParticle) as GameObject;
+                    sprayParticlePositioning = Instantiate(sprayParticle);
                     sprayParticlePositioning.transform.parent = other.transform;
                     sprayParticlePositioning.transform.localScale = new Vector3(1f, 1f, 1f);
                     sprayParticlePositioning.transform.localPosition = new Vector3(0.46f, 0f, 0f);
@@ -587,7 +587,7 @@ public class TheActualGameplayOnToolsFirstOne : MonoBehaviour
                     if (other.GetComponent<Collider>().name == "Corn1")
                     {
                         faceChange();
-                        brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+                        brushFogParticlePositioning = Instantiate(whitegoo);
                         brushFogParticlePositioning.transform.parent = other.transform.parent;
                         brushFogParticlePositioning.transform.localScale = new Vector3(50f, 40f, 1f);
                         if (GetComponent<Collider>().transform.parent.parent.parent.name == "forCharacterOneTwo")
@@ -600,7 +600,7 @@ public class TheActualGameplayOnToolsFirstOne : MonoBehaviour
                     else if (other.GetComponent<Collider>().name == "Corn2")
                     {
                         faceChange();
-                        brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+                        brushFogParticlePositioning = Instantiate(whitegoo);
                         brushFogParticlePositioning.transform.parent = other.transform.parent;
                         brushFogParticlePositioning.transform.localScale = new Vector3(50f, 40f, 1f);
                         if (GetComponent<Collider>().transform.parent.parent.parent.name == "forCharacterOneTwo")

@@ -147,7 +147,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
                     }
                 }
 
-                sprayParticlePositioning = Instantiate(sprayParticle) as GameObject;
+                sprayParticlePositioning = Instantiate(sprayParticle);
 			    sprayParticlePositioning.transform.parent = this.transform.parent;
 			    sprayParticlePositioning.transform.localScale = new Vector3(1,1,1);
 			    sprayParticlePositioning.transform.localPosition = new Vector3(0,9.5f,0);
@@ -164,7 +164,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 					if(count == 0)
 					{
 						count = count + 1;
-						particleSystemPositioningGameobject = Instantiate(particleEffectOnTeeth) as GameObject;
+						particleSystemPositioningGameobject = Instantiate(particleEffectOnTeeth);
 						particleSystemPositioningGameobject.transform.parent = other.transform;
 						particleSystemPositioningGameobject.transform.localPosition = new Vector3(0,0,0);
 						StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
@@ -190,7 +190,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 			             {
                             faceChange();
 
-				            brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				            brushFogParticlePositioning = Instantiate(whitegoo);
 				            brushFogParticlePositioning.transform.parent = other.transform.parent;
 				            brushFogParticlePositioning.transform.localScale = new Vector3(120,90,1);
 				            brushFogParticlePositioning.transform.localPosition = new Vector3(-156,12.3f,0);
@@ -208,7 +208,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 			             {
                             faceChange();
 
-				            brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				            brushFogParticlePositioning = Instantiate(whitegoo);
 				            brushFogParticlePositioning.transform.parent = other.transform.parent;
 				            brushFogParticlePositioning.transform.localScale = new Vector3(120,90,1);
 				            brushFogParticlePositioning.transform.localPosition = new Vector3(-112.3f,35,0);
@@ -242,7 +242,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 			       {
                         faceChange();
 
-				        brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				        brushFogParticlePositioning = Instantiate(whitegoo);
 				        brushFogParticlePositioning.transform.parent = other.transform.parent;
 				        brushFogParticlePositioning.transform.localScale = new Vector3(40,40,1);
 				        brushFogParticlePositioning.transform.localPosition = new Vector3(-60,-9f,0);
@@ -253,7 +253,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 			      {
                         faceChange();
 
-				       brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				       brushFogParticlePositioning = Instantiate(whitegoo);
 				       brushFogParticlePositioning.transform.parent = other.transform.parent;
 				       brushFogParticlePositioning.transform.localScale = new Vector3(40,40,1);
 				       brushFogParticlePositioning.transform.localPosition = new Vector3(-126,-36,0);
@@ -264,7 +264,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 			      {
                         faceChange();
 
-				        brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				        brushFogParticlePositioning = Instantiate(whitegoo);
 				       brushFogParticlePositioning.transform.parent = other.transform.parent;
 				       brushFogParticlePositioning.transform.localScale = new Vector3(40,40,1);
 				       brushFogParticlePositioning.transform.localPosition = new Vector3(-78,-186,0);
@@ -292,7 +292,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 			       {
                         faceChange();
 
-				        brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				        brushFogParticlePositioning = Instantiate(whitegoo);
 				        brushFogParticlePositioning.transform.parent = other.transform.parent;
 				        brushFogParticlePositioning.transform.localScale = new Vector3(50,50,1);
 				        brushFogParticlePositioning.transform.localPosition = new Vector3(-123,17,0);
@@ -304,7 +304,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
                      {
                         faceChange();
 
-				         brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				         brushFogParticlePositioning = Instantiate(whitegoo);
 				         brushFogParticlePositioning.transform.parent = other.transform.parent;
 				         brushFogParticlePositioning.transform.localScale = new Vector3(50,50,1);
 				         brushFogParticlePositioning.transform.localPosition = new Vector3(-48,-65,0);
@@ -316,7 +316,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 			        {
                         faceChange();
 
-				        brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				        brushFogParticlePositioning = Instantiate(whitegoo);
 				        brushFogParticlePositioning.transform.parent = other.transform.parent;
 				        brushFogParticlePositioning.transform.localScale = new Vector3(50,50,1);
 				        brushFogParticlePositioning.transform.localPosition = new Vector3(-119,-96,0);
@@ -367,7 +367,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 
 			       if(other.GetComponent<Collider> ().name == "MiddleBoneRed")
 			       {
-				        brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				        brushFogParticlePositioning = Instantiate(whitegoo);
 				        brushFogParticlePositioning.transform.parent = other.transform.parent;
 				        brushFogParticlePositioning.transform.localScale = new Vector3(50,50,1);
 				        brushFogParticlePositioning.transform.localPosition = new Vector3(-17,-15,0);
@@ -376,7 +376,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 
 			      else if(other.GetComponent<Collider> ().name == "RightBoneRed")
 			      {
-				       brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				       brushFogParticlePositioning = Instantiate(whitegoo);
 				       brushFogParticlePositioning.transform.parent = other.transform.parent;
 				       brushFogParticlePositioning.transform.localScale = new Vector3(50,50,1);
 				       brushFogParticlePositioning.transform.localPosition = new Vector3(9,113,0);
@@ -385,7 +385,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 
 			      else if(other.GetComponent<Collider> ().name == "LeftBoneRed")
 			      {
-				     brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				     brushFogParticlePositioning = Instantiate(whitegoo);
 				     brushFogParticlePositioning.transform.parent = other.transform.parent;
 				     brushFogParticlePositioning.transform.localScale = new Vector3(50,50,1);
 				     brushFogParticlePositioning.transform.localPosition = new Vector3(-113,122,0);
@@ -411,7 +411,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 
 			     if(other.GetComponent<Collider> ().name == "MiddleBone")
 			     {
-				    brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				    brushFogParticlePositioning = Instantiate(whitegoo);
 				    brushFogParticlePositioning.transform.parent = other.transform.parent;
 				    brushFogParticlePositioning.transform.localScale = new Vector3(60,50,1);
 				    brushFogParticlePositioning.transform.localPosition = new Vector3(-11.6f,-34.8f,0);
@@ -425,7 +425,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 
 			   else if(other.GetComponent<Collider> ().name == "LeftBone")
 			   {
-				   brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				   brushFogParticlePositioning = Instantiate(whitegoo);
 				   brushFogParticlePositioning.transform.parent = other.transform.parent;
 				   brushFogParticlePositioning.transform.localScale = new Vector3(60,50,1);
 				   brushFogParticlePositioning.transform.localPosition = new Vector3(-105,105,0);
@@ -439,7 +439,7 @@ public class TheActualGameplayOnToolsSecond : MonoBehaviour {
 
 			  else if(other.GetComponent<Collider> ().name == "RightBone")
 			  {
-				brushFogParticlePositioning = Instantiate(whitegoo) as GameObject;
+				brushFogParticlePositioning = Instantiate(whitegoo);
 				brushFogParticlePositioning.transform.parent = other.transform.parent;
 				brushFogParticlePositioning.transform.localScale = new Vector3(60,50,1);
 				brushFogParticlePositioning.transform.localPosition = new Vector3(12f,93f,0);

@@ -300,7 +300,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                         SoundManager.instance.VaccumCleaner();
                         SoundManager.instance.audioSource2.loop = true;
                     }
-                    brushFogParticlePositioning = (GameObject)Instantiate(brushFogParticle);
+                    brushFogParticlePositioning = Instantiate(brushFogParticle);
                     brushFogParticlePositioning.transform.parent = transform.parent;
                     brushFogParticlePositioning.transform.localScale = new Vector3(1, 1, 1);
                     brushFogParticlePositioning.transform.localPosition = new Vector3(-0.89f, 4.42f, 0);
@@ -320,7 +320,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     if (other.GetComponent<Collider>().name == "BoneWhiteness")
                     {
                         count++;
-                        particleSystemPositioningGameobject = (GameObject)Instantiate(particleEffectOnTeeth);
+                        particleSystemPositioningGameobject = Instantiate(particleEffectOnTeeth);
                         particleSystemPositioningGameobject.transform.parent = other.transform;
                         particleSystemPositioningGameobject.transform.localPosition = new Vector3(.01447146f, -.06212182f, 2.148542e-05f);
                         StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
@@ -349,7 +349,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     }
                     if (other.GetComponent<Collider>().name == "BoneRedness1")
                     {
-                        brushFogParticlePositioning = (GameObject)Instantiate(whitegoo);
+                        brushFogParticlePositioning = Instantiate(whitegoo);
                         brushFogParticlePositioning.transform.parent = other.transform.parent;
                         brushFogParticlePositioning.transform.localScale = new Vector3(50, 40, 1);
                         if(GetComponent<Collider>().transform.parent.parent.parent.name == "forCharacterTwoTwo")
@@ -361,7 +361,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     }
                     else if (other.GetComponent<Collider>().name == "BoneRedness2")
                     {
-                        brushFogParticlePositioning = (GameObject)Instantiate(whitegoo);
+                        brushFogParticlePositioning = Instantiate(whitegoo);
                         brushFogParticlePositioning.transform.parent = other.transform.parent;
                         brushFogParticlePositioning.transform.localScale = new Vector3(50, 40, 1);
                         if (GetComponent<Collider>().transform.parent.parent.parent.name == "forCharacterTwoTwo")
@@ -373,7 +373,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     }
                     else if (other.GetComponent<Collider>().name == "BoneYellowness")
                     {
-                        brushFogParticlePositioning = (GameObject)Instantiate(whitegoo);
+                        brushFogParticlePositioning = Instantiate(whitegoo);
                         brushFogParticlePositioning.transform.parent = other.transform.parent;
                         brushFogParticlePositioning.transform.localScale = new Vector3(50, 40, 1);
                         if (GetComponent<Collider>().transform.parent.parent.parent.name == "forCharacterTwoTwo")
@@ -479,7 +479,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     if (other.GetComponent<Collider>().name == "Swell")
                     {
                         count++;
-                        particleSystemPositioningGameobject = (GameObject)Instantiate(particleEffectOnTeeth);
+                        particleSystemPositioningGameobject = Instantiate(particleEffectOnTeeth);
                         particleSystemPositioningGameobject.transform.parent = other.transform;
                         particleSystemPositioningGameobject.transform.localPosition = new Vector3(-.07f, .06f, 8.817115e-06f);
                         StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));

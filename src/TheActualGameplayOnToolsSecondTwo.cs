@@ -205,8 +205,7 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 				    && count == 0)
 				{
 					count = count + 1;
-					particleSystemPositioningGameobject = Instantiate(
-						particleEffectOnTeeth) as GameObject;
+					particleSystemPositioningGameobject = Instantiate(particleEffectOnTeeth);
 					particleSystemPositioningGameobject.transform.parent = other.transform;
 					particleSystemPositioningGameobject.transform.localPosition = new Vector3(-0.07f, 0.06f, 8.817115e-06f);
 					StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
@@ -264,8 +263,7 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 					if (other.GetComponent<Collider>().name == "WhitenessBug1")
 					{
 						faceChange();
-						brushFogParticlePositioning = Instantiate(
-							brushFogParticle) as GameObject;
+						brushFogParticlePositioning = Instantiate(brushFogParticle);
 						brushFogParticlePositioning.transform.parent = transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3(1f, 1f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3(-0.77f, 4.46f, 0f);
@@ -274,8 +272,7 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 					else if (other.GetComponent<Collider>().name == "WhitenessBug2")
 					{
 						faceChange();
-						brushFogParticlePositioning = Instantiate(
-							brushFogParticle) as GameObject;
+						brushFogParticlePositioning = Instantiate(brushFogParticle);
 						brushFogParticlePositioning.transform.parent = transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3(1f, 1f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3(-0.91f, 4.47f, 0f);
@@ -292,8 +289,7 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 				    && count == 0)
 				{
 					count = count + 1;
-					particleSystemPositioningGameobject = Instantiate(
-						particleEffectOnTeeth) as GameObject;
+					particleSystemPositioningGameobject = Instantiate(particleEffectOnTeeth);
 					particleSystemPositioningGameobject.transform.parent = other.transform;
 					if (other.GetComponent<Collider>().name == "WhitenessBug1")
 					{
@@ -320,8 +316,7 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 					}
 					if (other.GetComponent<Collider>().name == "BoneRednessBug1")
 					{
-						brushFogParticlePositioning = Instantiate(
-							whitegoo) as GameObject;
+						brushFogParticlePositioning = Instantiate(whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3(50f, 50f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3(-171f, 27f, 0f);
@@ -329,8 +324,7 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 					}
 					else if (other.GetComponent<Collider>().name == "BoneRednessBug2")
 					{
-						brushFogParticlePositioning = Instantiate(
-							whitegoo) as GameObject;
+						brushFogParticlePositioning = Instantiate(whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3(50f, 50f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3(-172f, 75.1f, 0f);
@@ -354,8 +348,7 @@ public class TheActualGameplayOnToolsSecondTwo  : MonoBehaviour
 					}
 					if (other.GetComponent<Collider>().name == "BrokenBoneBug1")
 					{
-						brushFogParticlePositioning = Instantiate(
-							whitegoo) as GameObject;
+						brushFogParticlePositioning = Instantiate(whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3(60f, 50f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3(26.7f, -68.2f, 0f);

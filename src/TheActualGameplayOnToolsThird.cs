@@ -113,21 +113,21 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 						SoundManager.instance.Apply ();
 					}
 					if (other.GetComponent<Collider> ().name == "ExtraNail1") {
-						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
+						brushFogParticlePositioning = Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3 (60f, 60f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3 (-57.6f, -96.9f, 0f);
 						Destroy (brushFogParticlePositioning, 0.3f);
 						StartCoroutine (HideGameobjectAfterItsDone (other.gameObject));
 					} else if (other.GetComponent<Collider> ().name == "ExtraNail2") {
-						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
+						brushFogParticlePositioning = Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3 (60f, 60f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3 (-52f, -88.7f, 0f);
 						Destroy (brushFogParticlePositioning, 0.3f);
 						StartCoroutine (HideGameobjectAfterItsDone (other.gameObject));
 					} else if (other.GetComponent<Collider> ().name == "ExtraNail4") {
-						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
+						brushFogParticlePositioning = Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3 (60f, 60f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3 (-54f, -90.1f, 0f);
@@ -154,7 +154,7 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 				problemToBeSolvedByRemovingAlpha = other.gameObject;
 				if (other.GetComponent<Collider> ().GetComponent<SpriteRenderer> ().color.a <= 0.2f && count == 0) {
 					count++;
-					particleSystemPositioningGameobject = (GameObject)Object.Instantiate (particleEffectOnTeeth);
+					particleSystemPositioningGameobject = Object.Instantiate (particleEffectOnTeeth);
 					particleSystemPositioningGameobject.transform.parent = other.transform;
 					particleSystemPositioningGameobject.transform.localPosition = new Vector3 (0f, 0f, 0f);
 					StartCoroutine (HideGameobjectAfterItsDone (other.gameObject));
@@ -175,7 +175,7 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 				problemToBeSolvedByRemovingAlpha = other.gameObject;
 				if (other.GetComponent<Collider> ().GetComponent<SpriteRenderer> ().color.a <= 0.2f && count == 0) {
 					count++;
-					particleSystemPositioningGameobject = (GameObject)Object.Instantiate (particleEffectOnTeeth);
+					particleSystemPositioningGameobject = Object.Instantiate (particleEffectOnTeeth);
 					particleSystemPositioningGameobject.transform.parent = other.transform;
 					particleSystemPositioningGameobject.transform.localPosition = new Vector3 (0f, 0f, 0f);
 					StartCoroutine (HideGameobjectAfterItsDone (other.gameObject));
@@ -190,7 +190,7 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 						SoundManager.instance.ScissorCut ();
 					}
 					if (other.GetComponent<Collider> ().name == "Cuticle11") {
-						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
+						brushFogParticlePositioning = Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3 (80f, 70f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3 (-94f, 14f, 0f);
@@ -199,7 +199,7 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 						Destroy(brushFogParticlePositioning,1f);
 						gameObject.GetComponent<BoxCollider> ().enabled = false;
 					} else if (other.GetComponent<Collider> ().name == "Cuticle12") {
-						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
+						brushFogParticlePositioning = Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3 (80f, 70f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3 (-13.2f, 10.5f, 0f);
@@ -208,7 +208,7 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 						Destroy(brushFogParticlePositioning,1f);
 						gameObject.GetComponent<BoxCollider> ().enabled = false;
 					} else if (other.GetComponent<Collider> ().name == "Cuticle2") {
-						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
+						brushFogParticlePositioning = Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3 (80f, 70f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3 (-22f, -35f, 0f);
@@ -217,7 +217,7 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 						Destroy(brushFogParticlePositioning,1f);
 						gameObject.GetComponent<BoxCollider> ().enabled = false;
 					}else if (other.GetComponent<Collider> ().name == "Cuticle41") {
-						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
+						brushFogParticlePositioning = Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3 (70f, 65f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3 (-73.7f, -18.9f, 0f);
@@ -226,7 +226,7 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 						Destroy(brushFogParticlePositioning,1f);
 						gameObject.GetComponent<BoxCollider> ().enabled = false;
 					} else if (other.GetComponent<Collider> ().name == "Cuticle42") {
-						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
+						brushFogParticlePositioning = Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3 (70f, 65f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3 (-26f, -24f, 0f);
@@ -235,7 +235,7 @@ public class TheActualGameplayOnToolsThird : MonoBehaviour {
 						Destroy(brushFogParticlePositioning,1f);
 						gameObject.GetComponent<BoxCollider> ().enabled = false;
 					}else if (other.GetComponent<Collider> ().name == "Cuticle5") {
-						brushFogParticlePositioning = (GameObject)Object.Instantiate (whitegoo);
+						brushFogParticlePositioning = Object.Instantiate (whitegoo);
 						brushFogParticlePositioning.transform.parent = other.transform.parent;
 						brushFogParticlePositioning.transform.localScale = new Vector3 (70f, 65f, 1f);
 						brushFogParticlePositioning.transform.localPosition = new Vector3 (-24.6f, -28.1f, 0f);

@@ -44,7 +44,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirst : MonoBehaviour
         medSpray.GetComponent<BoxCollider>().enabled = false;
 
         step1 = true;
-        icepackTUTProp = (GameObject)Instantiate(icepackTUT);
+        icepackTUTProp = Instantiate(icepackTUT);
         icepackTUTProp.transform.parent = gameObject.transform;
         icepackTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
         icepackTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -65,7 +65,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirst : MonoBehaviour
                 syringe.GetComponent<BoxCollider>().enabled = true;
                 syringe.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                syringeTUTProp = (GameObject)Instantiate(syringeTUT);
+                syringeTUTProp = Instantiate(syringeTUT);
                 syringeTUTProp.transform.parent = gameObject.transform;
                 syringeTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 syringeTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -90,7 +90,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirst : MonoBehaviour
                 tweezer.GetComponent<BoxCollider>().enabled = true;
                 tweezer.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                tweezerTUTProp = (GameObject)Instantiate(tweezerTUT);
+                tweezerTUTProp = Instantiate(tweezerTUT);
                 tweezerTUTProp.transform.parent = gameObject.transform;
                 tweezerTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 tweezerTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -114,7 +114,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirst : MonoBehaviour
                 footRoller.GetComponent<BoxCollider>().enabled = true;
                 footRoller.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                footRollerTUTProp = (GameObject)Instantiate(footRollerTUT);
+                footRollerTUTProp = Instantiate(footRollerTUT);
                 footRollerTUTProp.transform.parent = gameObject.transform;
                 footRollerTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 footRollerTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -137,7 +137,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirst : MonoBehaviour
                 medSpray.GetComponent<BoxCollider>().enabled = true;
                 medSpray.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                medSprayTUTProp = (GameObject)Instantiate(medSprayTUT);
+                medSprayTUTProp = Instantiate(medSprayTUT);
                 medSprayTUTProp.transform.parent = gameObject.transform;
                 medSprayTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 medSprayTUTProp.transform.localScale = new Vector3(85, 80, 0);

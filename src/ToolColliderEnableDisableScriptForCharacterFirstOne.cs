@@ -40,7 +40,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstOne : MonoBehaviour
         cornRemoverGlass.GetComponent<BoxCollider>().enabled = false;
 
         step1 = true;
-        tweezerGlassTUTProp = (GameObject)Instantiate(tweezerGlassTUT);
+        tweezerGlassTUTProp = Instantiate(tweezerGlassTUT);
         tweezerGlassTUTProp.transform.parent = gameObject.transform;
         tweezerGlassTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
         tweezerGlassTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -60,7 +60,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstOne : MonoBehaviour
                 medSprayGlass.GetComponent<BoxCollider>().enabled = true;
                 medSprayGlass.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                medSprayGlassTUTProp = (GameObject)Instantiate(medSprayGlassTUT);
+                medSprayGlassTUTProp = Instantiate(medSprayGlassTUT);
                 medSprayGlassTUTProp.transform.parent = gameObject.transform;
                 medSprayGlassTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 medSprayGlassTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -87,7 +87,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstOne : MonoBehaviour
                 tweezerCottonGlass.GetComponent<BoxCollider>().enabled = true;
                 tweezerCottonGlass.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                tweezerCottonGlassTUTProp = (GameObject)Instantiate(tweezerCottonGlassTUT);
+                tweezerCottonGlassTUTProp = Instantiate(tweezerCottonGlassTUT);
                 tweezerCottonGlassTUTProp.transform.parent = gameObject.transform;
                 tweezerCottonGlassTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 tweezerCottonGlassTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -112,7 +112,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstOne : MonoBehaviour
                 surgicalNeedleGlass.GetComponent<BoxCollider>().enabled = true;
                 surgicalNeedleGlass.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                surgicalNeedleGlassTUTProp = (GameObject)Instantiate(surgicalNeedleGlassTUT);
+                surgicalNeedleGlassTUTProp = Instantiate(surgicalNeedleGlassTUT);
                 surgicalNeedleGlassTUTProp.transform.parent = gameObject.transform;
                 surgicalNeedleGlassTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 surgicalNeedleGlassTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -137,7 +137,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstOne : MonoBehaviour
                 cornRemoverGlass.GetComponent<BoxCollider>().enabled = true;
                 cornRemoverGlass.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                cornRemoverGlassTUTProp = (GameObject)Instantiate(cornRemoverGlassTUT);
+                cornRemoverGlassTUTProp = Instantiate(cornRemoverGlassTUT);
                 cornRemoverGlassTUTProp.transform.parent = gameObject.transform;
                 cornRemoverGlassTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 cornRemoverGlassTUTProp.transform.localScale = new Vector3(85, 80, 0);

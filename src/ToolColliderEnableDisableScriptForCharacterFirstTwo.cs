@@ -43,7 +43,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstTwo : MonoBehaviour
         bandAidNail.GetComponent<BoxCollider>().enabled = false;
 
         step1 = true;
-        tweezerNailTUTProp = (GameObject)Instantiate(tweezerNailTUT);
+        tweezerNailTUTProp = Instantiate(tweezerNailTUT);
         tweezerNailTUTProp.transform.parent = gameObject.transform;
         tweezerNailTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
         tweezerNailTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -61,7 +61,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstTwo : MonoBehaviour
                 footRollerNail.GetComponent<BoxCollider>().enabled = true;
                 footRollerNail.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                footRollerNailTUTProp = (GameObject)Instantiate(footRollerNailTUT);
+                footRollerNailTUTProp = Instantiate(footRollerNailTUT);
                 footRollerNailTUTProp.transform.parent = gameObject.transform;
                 footRollerNailTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 footRollerNailTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -87,7 +87,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstTwo : MonoBehaviour
                 tweezerCottonNail.GetComponent<BoxCollider>().enabled = true;
                 tweezerCottonNail.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                tweezerCottonNailTUTProp = (GameObject)Instantiate(tweezerCottonNailTUT);
+                tweezerCottonNailTUTProp = Instantiate(tweezerCottonNailTUT);
                 tweezerCottonNailTUTProp.transform.parent = gameObject.transform;
                 tweezerCottonNailTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 tweezerCottonNailTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -109,7 +109,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstTwo : MonoBehaviour
                 medSprayNail.GetComponent<BoxCollider>().enabled = true;
                 medSprayNail.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                medSprayNailTUTProp = (GameObject)Instantiate(medSprayNailTUT);
+                medSprayNailTUTProp = Instantiate(medSprayNailTUT);
                 medSprayNailTUTProp.transform.parent = gameObject.transform;
                 medSprayNailTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 medSprayNailTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -132,7 +132,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstTwo : MonoBehaviour
                 bandAidNail.GetComponent<BoxCollider>().enabled = true;
                 bandAidNail.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
 
-                bandAidNailTUTProp = (GameObject)Instantiate(bandAidNailTUT);
+                bandAidNailTUTProp = Instantiate(bandAidNailTUT);
                 bandAidNailTUTProp.transform.parent = gameObject.transform;
                 bandAidNailTUTProp.transform.localPosition = new Vector3(-42f, 185, 0);
                 bandAidNailTUTProp.transform.localScale = new Vector3(85, 80, 0);

@@ -47,7 +47,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
         bandaid.GetComponent<BoxCollider>().enabled = false;
        
         step1 = true;
-        watershowerTUTProp = Instantiate(watershowerTUT) as GameObject;
+        watershowerTUTProp = Instantiate(watershowerTUT);
         // The hint is parented to this object, so the local position (-39, 198) and scale (85, 80)
         // below are in this object's space.
         watershowerTUTProp.transform.parent = gameObject.transform;
@@ -65,7 +65,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
             scissor.GetComponent<BoxCollider>().enabled = true;
             // White at alpha 1 draws the sprite untinted, which marks the tool as now usable.
             scissor.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            scissorTUTProp = Instantiate(scissorTUT) as GameObject;
+            scissorTUTProp = Instantiate(scissorTUT);
             scissorTUTProp.transform.parent = gameObject.transform;
             scissorTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
             scissorTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -84,7 +84,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/Star2").SetActive(true);
             ointment.GetComponent<BoxCollider>().enabled = true;
             ointment.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            ointmentTUTProp = Instantiate(ointmentTUT) as GameObject;
+            ointmentTUTProp = Instantiate(ointmentTUT);
             ointmentTUTProp.transform.parent = gameObject.transform;
             ointmentTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
             ointmentTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -98,7 +98,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/Star3").SetActive(true);
             bandaid.GetComponent<BoxCollider>().enabled = true;
             bandaid.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            bandaidTUTProp = Instantiate(bandaidTUT) as GameObject;
+            bandaidTUTProp = Instantiate(bandaidTUT);
             bandaidTUTProp.transform.parent = gameObject.transform;
             bandaidTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
             bandaidTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -114,7 +114,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/Star4").SetActive(true);
             xraymachine.GetComponent<BoxCollider>().enabled = true;
             xraymachine.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            xraymachineTUTProp = Instantiate(xraymachineTUT) as GameObject;
+            xraymachineTUTProp = Instantiate(xraymachineTUT);
             xraymachineTUTProp.transform.parent = gameObject.transform;
             xraymachineTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
             xraymachineTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -138,7 +138,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
             // again.
             watershower.GetComponent<BoxCollider>().enabled = false;
             BoneOintment.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            BoneOintmentTUTProp = Instantiate(BoneOintmentTUT) as GameObject;
+            BoneOintmentTUTProp = Instantiate(BoneOintmentTUT);
             BoneOintmentTUTProp.transform.parent = gameObject.transform;
             // Hints inside the panel use their own offset (-30, 200) and scale (80, 75).
             BoneOintmentTUTProp.transform.localPosition = new Vector3(-30, 200, 0);
@@ -158,7 +158,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/BrokenBonesSceneFirst/Problems/RightBone/Ring13").SetActive(true);
             BonePlate.GetComponent<BoxCollider>().enabled = true;
             BonePlate.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            BonePlateTUTProp = Instantiate(BonePlateTUT) as GameObject;
+            BonePlateTUTProp = Instantiate(BonePlateTUT);
             BonePlateTUTProp.transform.parent = gameObject.transform;
             BonePlateTUTProp.transform.localPosition = new Vector3(-30, 200, 0);
             BonePlateTUTProp.transform.localScale = new Vector3(80, 75, 0);
@@ -184,7 +184,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
             // The bandage roll hint appears now, but the roll itself is unlocked only after the 4
             // s wait in XraySwellBack.
             StartCoroutine(XraySwellBack());
-            bandagerollTUTProp = Instantiate(bandagerollTUT) as GameObject;
+            bandagerollTUTProp = Instantiate(bandagerollTUT);
             bandagerollTUTProp.transform.parent = gameObject.transform;
             bandagerollTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
             bandagerollTUTProp.transform.localScale = new Vector3(85, 80, 0);

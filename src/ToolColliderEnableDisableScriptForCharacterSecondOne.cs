@@ -45,7 +45,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         step1 = true;
         // The first hint goes on the tweezer and cotton, parented here at local (-39, 198) with
         // scale (85, 80).
-        TweezerCottonSwellTUTProp = Instantiate(TweezerCottonSwellTUT) as GameObject;
+        TweezerCottonSwellTUTProp = Instantiate(TweezerCottonSwellTUT);
         TweezerCottonSwellTUTProp.transform.parent = gameObject.transform;
         TweezerCottonSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
         TweezerCottonSwellTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -58,7 +58,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         {
             KnifeSwell.GetComponent<BoxCollider>().enabled = true;
             KnifeSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            KnifeSwellTUTProp = Instantiate(KnifeSwellTUT) as GameObject;
+            KnifeSwellTUTProp = Instantiate(KnifeSwellTUT);
             KnifeSwellTUTProp.transform.parent = gameObject.transform;
             KnifeSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
             KnifeSwellTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -78,7 +78,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             xrayswell = true;
             if (xrayswell == true)
             {
-                xraymachineSwellProp = Instantiate(xraymachineSwellTUT) as GameObject;
+                xraymachineSwellProp = Instantiate(xraymachineSwellTUT);
                 xraymachineSwellProp.transform.parent = gameObject.transform;
                 xraymachineSwellProp.transform.localPosition = new Vector3(-39, 198, 0);
                 xraymachineSwellProp.transform.localScale = new Vector3(85, 80, 0);
@@ -99,7 +99,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             VaccumPipeSwell.GetComponent<BoxCollider>().enabled = true;
             VaccumPipeSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
             TweezerCottonSwell.GetComponent<BoxCollider>().enabled = false;
-            VaccumPipeSwellTUTProp = Instantiate(VaccumPipeSwellTUT) as GameObject;
+            VaccumPipeSwellTUTProp = Instantiate(VaccumPipeSwellTUT);
             VaccumPipeSwellTUTProp.transform.parent = gameObject.transform;
             // Hints inside the panel use the offset (-30, 200) and scale (80, 75).
             VaccumPipeSwellTUTProp.transform.localPosition = new Vector3(-30, 200, 0);
@@ -114,7 +114,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/BrokenBonesSceneSecond/Star6").SetActive(true);
             BoneOintmentSwell.GetComponent<BoxCollider>().enabled = true;
             BoneOintmentSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            BoneOintmentSwellTUTProp = Instantiate(BoneOintmentSwellTUT) as GameObject;
+            BoneOintmentSwellTUTProp = Instantiate(BoneOintmentSwellTUT);
             BoneOintmentSwellTUTProp.transform.parent = gameObject.transform;
             BoneOintmentSwellTUTProp.transform.localPosition = new Vector3(-30, 200, 0);
             BoneOintmentSwellTUTProp.transform.localScale = new Vector3(80, 75, 0);
@@ -138,7 +138,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             SurgicalNeedleSwell.GetComponent<BoxCollider>().enabled = true;
             SurgicalNeedleSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
             TweezerCottonSwell.GetComponent<BoxCollider>().enabled = true;
-            SurgicalNeedleSwellTUTProp = Instantiate(SurgicalNeedleSwellTUT) as GameObject;
+            SurgicalNeedleSwellTUTProp = Instantiate(SurgicalNeedleSwellTUT);
             SurgicalNeedleSwellTUTProp.transform.parent = gameObject.transform;
             SurgicalNeedleSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
             SurgicalNeedleSwellTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -163,7 +163,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/Tools/Star3").SetActive(true);
             BandageRollSwell.GetComponent<BoxCollider>().enabled = true;
             BandageRollSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            BandageRollSwellTutProp = Instantiate(BandageRollSwellTUT) as GameObject;
+            BandageRollSwellTutProp = Instantiate(BandageRollSwellTUT);
             BandageRollSwellTutProp.transform.parent = gameObject.transform;
             BandageRollSwellTutProp.transform.localPosition = new Vector3(-39, 198, 0);
             BandageRollSwellTutProp.transform.localScale = new Vector3(85, 80, 0);
@@ -176,7 +176,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         {
             IcePackSwell.GetComponent<BoxCollider>().enabled = true;
             IcePackSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-            IcePackSwellTUTProp = Instantiate(IcePackSwellTUT) as GameObject;
+            IcePackSwellTUTProp = Instantiate(IcePackSwellTUT);
             IcePackSwellTUTProp.transform.parent = gameObject.transform;
             IcePackSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
             IcePackSwellTUTProp.transform.localScale = new Vector3(85, 80, 0);

@@ -58,7 +58,7 @@ using UnityEngine.UI;
            
             step1 = true;
 
-             BugTUTProp = Instantiate(BugTUT) as GameObject;
+             BugTUTProp = Instantiate(BugTUT);
             BugTUTProp.transform.parent = this.gameObject.transform;
             BugTUTProp.transform.localPosition = new Vector3(-39f, 198f, 0f);
             BugTUTProp.transform.localScale = new Vector3(85f, 80f, 0f);
@@ -71,7 +71,7 @@ using UnityEngine.UI;
                 IcePackBug.GetComponent<BoxCollider>().enabled = true;
                 IcePackBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
 
-                IcePackBugTUTProp = Instantiate(IcePackBugTUT) as GameObject;
+                IcePackBugTUTProp = Instantiate(IcePackBugTUT);
                 IcePackBugTUTProp.transform.parent = this.gameObject.transform;
                 IcePackBugTUTProp.transform.localPosition = new Vector3(-39f, 198f, 0f);
                 IcePackBugTUTProp.transform.localScale = new Vector3(85f, 80f, 0f);
@@ -89,7 +89,7 @@ using UnityEngine.UI;
                 TweezerCottonBug.GetComponent<BoxCollider>().enabled = true;
                 TweezerCottonBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
 
-                TweezerCottonBugTUTProp = Instantiate(TweezerCottonBugTUT) as GameObject;
+                TweezerCottonBugTUTProp = Instantiate(TweezerCottonBugTUT);
                 TweezerCottonBugTUTProp.transform.parent = this.gameObject.transform;
                 TweezerCottonBugTUTProp.transform.localPosition = new Vector3(-39f, 198f, 0f);
                 TweezerCottonBugTUTProp.transform.localScale = new Vector3(85f, 80f, 0f);
@@ -109,7 +109,7 @@ using UnityEngine.UI;
                 VaccumBug.GetComponent<BoxCollider>().enabled = true;
                 VaccumBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
 
-                VaccumBugTUTProp = Instantiate(VaccumBugTUT) as GameObject;
+                VaccumBugTUTProp = Instantiate(VaccumBugTUT);
                 VaccumBugTUTProp.transform.parent = this.gameObject.transform;
                 VaccumBugTUTProp.transform.localPosition = new Vector3(-39f, 198f, 0f);
                 VaccumBugTUTProp.transform.localScale = new Vector3(85f, 80f, 0f);
@@ -128,7 +128,7 @@ using UnityEngine.UI;
                 SurgicalNeedleBug.GetComponent<BoxCollider>().enabled = true;
                 SurgicalNeedleBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
 
-                SurgicalNeedleBugTUTProp = Instantiate(SurgicalNeedleBugTUT) as GameObject;
+                SurgicalNeedleBugTUTProp = Instantiate(SurgicalNeedleBugTUT);
                 SurgicalNeedleBugTUTProp.transform.parent = this.gameObject.transform;
                 SurgicalNeedleBugTUTProp.transform.localPosition = new Vector3(-39f, 198f, 0f);
                 SurgicalNeedleBugTUTProp.transform.localScale = new Vector3(85f, 80f, 0f);
@@ -147,7 +147,7 @@ using UnityEngine.UI;
                 XrayMachineBug.GetComponent<BoxCollider>().enabled = true;
                 XrayMachineBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
 
-				XrayMachineBugTUTProp = Instantiate(XrayMachineBugTUT) as GameObject;
+				XrayMachineBugTUTProp = Instantiate(XrayMachineBugTUT);
 				XrayMachineBugTUTProp.transform.parent = this.gameObject.transform;
 				XrayMachineBugTUTProp.transform.localPosition = new Vector3(-39f, 198f, 0f);
 				XrayMachineBugTUTProp.transform.localScale = new Vector3(85f, 80f, 0f);
@@ -174,7 +174,7 @@ using UnityEngine.UI;
 
                 IcePackBug.GetComponent<BoxCollider>().enabled = false;
 
-                BoneOintmentBugTUTProp = Instantiate(BoneOintmentBugTUT) as GameObject;
+                BoneOintmentBugTUTProp = Instantiate(BoneOintmentBugTUT);
                 BoneOintmentBugTUTProp.transform.parent = this.gameObject.transform;
                 BoneOintmentBugTUTProp.transform.localPosition = new Vector3(-30f, 200f, 0f);
                 BoneOintmentBugTUTProp.transform.localScale = new Vector3(80f, 75f, 0f);
@@ -193,7 +193,7 @@ using UnityEngine.UI;
                 BonePlateBug.GetComponent<BoxCollider>().enabled = true;
                 BonePlateBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
 
-                BonePlateBugTUTProp = Instantiate(BonePlateBugTUT) as GameObject;
+                BonePlateBugTUTProp = Instantiate(BonePlateBugTUT);
                 BonePlateBugTUTProp.transform.parent = this.gameObject.transform;
                 BonePlateBugTUTProp.transform.localPosition = new Vector3(-30f, 200f, 0f);
                 BonePlateBugTUTProp.transform.localScale = new Vector3(80f, 75f, 0f);

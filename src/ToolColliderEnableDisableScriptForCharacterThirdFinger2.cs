@@ -36,7 +36,7 @@ using UnityEngine;
           
 
 
-            MagnifierTUTProp = Instantiate(MagnifierTUT) as GameObject;
+            MagnifierTUTProp = Instantiate(MagnifierTUT);
             MagnifierTUTProp.transform.parent = this.gameObject.transform;
             MagnifierTUTProp.transform.localPosition = new Vector3(-107f, 193f, 0f);
             MagnifierTUTProp.transform.localScale = new Vector3(85f, 80f, 0f);
@@ -51,7 +51,7 @@ using UnityEngine;
                 NailClipper.GetComponent<BoxCollider>().enabled = true;
                 NailClipper.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
              
-                NailClipperTUTProp = Instantiate(NailClipperTUT) as GameObject;
+                NailClipperTUTProp = Instantiate(NailClipperTUT);
                 NailClipperTUTProp.transform.parent = this.transform;
                 NailClipperTUTProp.transform.localPosition = new Vector3(-25f, 261f, 0f);
                 NailClipperTUTProp.transform.localScale = new Vector3(80f, 75f, 0f);
@@ -68,7 +68,7 @@ using UnityEngine;
                 TweezerCottonFinger.GetComponent<BoxCollider>().enabled = true;
                 TweezerCottonFinger.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
 
-                TweezerCottonFingerTUTProp = Instantiate(TweezerCottonFingerTUT) as GameObject;
+                TweezerCottonFingerTUTProp = Instantiate(TweezerCottonFingerTUT);
                 TweezerCottonFingerTUTProp.transform.parent = this.transform;
                 TweezerCottonFingerTUTProp.transform.localPosition = new Vector3(-25f, 261f, 0f);
                 TweezerCottonFingerTUTProp.transform.localScale = new Vector3(80f, 75f, 0f);
@@ -85,7 +85,7 @@ using UnityEngine;
                 CuticleRemover.GetComponent<BoxCollider>().enabled = true;
                 CuticleRemover.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
                 
-                CuticleRemoverTUTProp = Instantiate(CuticleRemoverTUT) as GameObject;
+                CuticleRemoverTUTProp = Instantiate(CuticleRemoverTUT);
                 CuticleRemoverTUTProp.transform.parent = this.transform;
                 CuticleRemoverTUTProp.transform.localPosition = new Vector3(-25f, 261f, 0f);
                 CuticleRemoverTUTProp.transform.localScale = new Vector3(80f, 75f, 0f);

@@ -39,7 +39,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger3 : MonoBehav
 		// cannot be used out of order.
 		TweezerCottonFinger.GetComponent<BoxCollider>().enabled = false;
 		FootFile.GetComponent<BoxCollider>().enabled = false;
-		MagnifierTUTProp = (GameObject)Instantiate(MagnifierTUT);
+		MagnifierTUTProp = Instantiate(MagnifierTUT);
 		MagnifierTUTProp.transform.parent = gameObject.transform;
 		MagnifierTUTProp.transform.localPosition = new Vector3(-107f, 193f, 0);
 		MagnifierTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -54,7 +54,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger3 : MonoBehav
 			// replaced almost at once by the tweezer hint.
 			TweezerCottonFinger.GetComponent<BoxCollider> ().enabled = true;
 			TweezerCottonFinger.GetComponent<SpriteRenderer> ().color = new Color (1F, 1, 1, 1);
-			TweezerCottonFingerTUTProp = (GameObject)Instantiate (TweezerCottonFingerTUT);
+			TweezerCottonFingerTUTProp = Instantiate (TweezerCottonFingerTUT);
 			TweezerCottonFingerTUTProp.transform.parent = transform;
 			TweezerCottonFingerTUTProp.transform.localPosition = new Vector3 (-25, 261, 0);
 			TweezerCottonFingerTUTProp.transform.localScale = new Vector3 (80f, 75f, 0f);
@@ -70,7 +70,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger3 : MonoBehav
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenThird/character3/Toolss3/Star1").SetActive (true);
 			FootFile.GetComponent<BoxCollider> ().enabled = true;
 			FootFile.GetComponent<SpriteRenderer> ().color = new Color (1F, 1, 1, 1);
-			FootFileTUTProp = (GameObject)Instantiate (FootFileTUT);
+			FootFileTUTProp = Instantiate (FootFileTUT);
 			FootFileTUTProp.transform.parent = transform;
 			FootFileTUTProp.transform.localPosition = new Vector3 (-25, 261, 0);
 			FootFileTUTProp.transform.localScale = new Vector3 (80f, 75f, 0f);

@@ -42,7 +42,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 		NailClipper.GetComponent<BoxCollider>().enabled = false;
 		FootFile.GetComponent<BoxCollider>().enabled = false;
 		CuticleRemover.GetComponent<BoxCollider>().enabled = false;
-		MagnifierTUTProp = (GameObject)Instantiate(MagnifierTUT);
+		MagnifierTUTProp = Instantiate(MagnifierTUT);
 		MagnifierTUTProp.transform.parent = gameObject.transform;
 		MagnifierTUTProp.transform.localPosition = new Vector3(-107f, 193f, 0);
 		MagnifierTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -57,7 +57,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 		if (step1 == true) {
 			NailClipper.GetComponent<BoxCollider> ().enabled = true;
 			NailClipper.GetComponent<SpriteRenderer> ().color = new Color (1F, 1, 1, 1);
-			NailClipperTUTProp = (GameObject)Instantiate (NailClipperTUT);
+			NailClipperTUTProp = Instantiate (NailClipperTUT);
 			NailClipperTUTProp.transform.parent = transform;
 			// Every tool hint on this screen uses the same local position and scale, so each new
 			// arrow appears where the previous one was destroyed.
@@ -74,7 +74,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenFourth/character4/Toolss4/Star1").SetActive (true);
 			FootFile.GetComponent<BoxCollider> ().enabled = true;
 			FootFile.GetComponent<SpriteRenderer> ().color = new Color (1F, 1, 1, 1);
-			FootFileTUTProp = (GameObject)Instantiate (FootFileTUT);
+			FootFileTUTProp = Instantiate (FootFileTUT);
 			FootFileTUTProp.transform.parent = transform;
 			FootFileTUTProp.transform.localPosition = new Vector3 (-25, 261, 0);
 			FootFileTUTProp.transform.localScale = new Vector3 (80f, 75f, 0f);
@@ -88,7 +88,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenFourth/character4/Toolss4/Star2").SetActive (true);
 			CuticleRemover.GetComponent<BoxCollider>().enabled = true;
 			CuticleRemover.GetComponent<SpriteRenderer> ().color = new Color(1F,1,1,1);
-			CuticleRemoverTUTProp = (GameObject)Instantiate(CuticleRemoverTUT);
+			CuticleRemoverTUTProp = Instantiate(CuticleRemoverTUT);
 			CuticleRemoverTUTProp.transform.parent = transform;
 			CuticleRemoverTUTProp.transform.localPosition = new Vector3(-25, 261, 0);
 			CuticleRemoverTUTProp.transform.localScale = new Vector3(80f, 75f, 0f);

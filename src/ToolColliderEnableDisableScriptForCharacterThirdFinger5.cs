@@ -38,7 +38,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger5 : MonoBehav
 		// Both tools stay locked until Update enables them in order.
 		TweezerCottonFinger.GetComponent<BoxCollider>().enabled = false;
 		CuticleRemover.GetComponent<BoxCollider>().enabled = false;
-		MagnifierTUTProp = (GameObject)Instantiate(MagnifierTUT);
+		MagnifierTUTProp = Instantiate(MagnifierTUT);
 		MagnifierTUTProp.transform.parent = gameObject.transform;
 		MagnifierTUTProp.transform.localPosition = new Vector3(-107f, 193f, 0);
 		MagnifierTUTProp.transform.localScale = new Vector3(85, 80, 0);
@@ -52,7 +52,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger5 : MonoBehav
 		if (step1 == true) {
 			TweezerCottonFinger.GetComponent<BoxCollider>().enabled = true;
 			TweezerCottonFinger.GetComponent<SpriteRenderer> ().color = new Color(1F,1,1,1);
-			TweezerCottonFingerTUTProp = (GameObject)Instantiate(TweezerCottonFingerTUT);
+			TweezerCottonFingerTUTProp = Instantiate(TweezerCottonFingerTUT);
 			TweezerCottonFingerTUTProp.transform.parent = transform;
 			TweezerCottonFingerTUTProp.transform.localPosition = new Vector3(-25, 261, 0);
 			TweezerCottonFingerTUTProp.transform.localScale = new Vector3(80f, 75f, 0f);
@@ -67,7 +67,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger5 : MonoBehav
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenFifth/character5/Toolss5/Star1").SetActive (true);
 			CuticleRemover.GetComponent<BoxCollider>().enabled = true;
 			CuticleRemover.GetComponent<SpriteRenderer> ().color = new Color(1F,1,1,1);
-			CuticleRemoverTUTProp = (GameObject)Instantiate(CuticleRemoverTUT);
+			CuticleRemoverTUTProp = Instantiate(CuticleRemoverTUT);
 			CuticleRemoverTUTProp.transform.parent = transform;
 			CuticleRemoverTUTProp.transform.localPosition = new Vector3(-25, 261, 0);
 			CuticleRemoverTUTProp.transform.localScale = new Vector3(80f, 75f, 0f);

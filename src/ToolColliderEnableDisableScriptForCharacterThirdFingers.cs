@@ -16,7 +16,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFingers : MonoBehav
 	void Start ()
 	{
 		GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/Tools/Magnifier").GetComponent<BoxCollider>().enabled = true;
-		MagnifierTUTProp = (GameObject)Instantiate(MagnifierTUT);
+		MagnifierTUTProp = Instantiate(MagnifierTUT);
 		MagnifierTUTProp.transform.parent = gameObject.transform;
 		MagnifierTUTProp.transform.localPosition = new Vector3(-39f, 198f, 0);
 		MagnifierTUTProp.transform.localScale = new Vector3(85, 80, 0);
