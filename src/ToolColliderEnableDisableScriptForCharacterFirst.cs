@@ -63,7 +63,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirst : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneOne/Tools/Star1").SetActive(true);
                 syringe.GetComponent<BoxCollider>().enabled = true;
-                syringe.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                syringe.GetComponent<SpriteRenderer>().color = Color.white;
 
                 syringeTUTProp = Instantiate(syringeTUT);
                 syringeTUTProp.transform.parent = gameObject.transform;
@@ -88,7 +88,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirst : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneOne/Tools/Star2").SetActive(true);
                 tweezer.GetComponent<BoxCollider>().enabled = true;
-                tweezer.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                tweezer.GetComponent<SpriteRenderer>().color = Color.white;
 
                 tweezerTUTProp = Instantiate(tweezerTUT);
                 tweezerTUTProp.transform.parent = gameObject.transform;
@@ -112,7 +112,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirst : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneOne/Tools/Star3").SetActive(true);
                 footRoller.GetComponent<BoxCollider>().enabled = true;
-                footRoller.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                footRoller.GetComponent<SpriteRenderer>().color = Color.white;
 
                 footRollerTUTProp = Instantiate(footRollerTUT);
                 footRollerTUTProp.transform.parent = gameObject.transform;
@@ -135,7 +135,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirst : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneOne/Tools/Star4").SetActive(true);
                 medSpray.GetComponent<BoxCollider>().enabled = true;
-                medSpray.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                medSpray.GetComponent<SpriteRenderer>().color = Color.white;
 
                 medSprayTUTProp = Instantiate(medSprayTUT);
                 medSprayTUTProp.transform.parent = gameObject.transform;

@@ -58,7 +58,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstOne : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneTwo/Tools/Star1").SetActive(true);
                 medSprayGlass.GetComponent<BoxCollider>().enabled = true;
-                medSprayGlass.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                medSprayGlass.GetComponent<SpriteRenderer>().color = Color.white;
 
                 medSprayGlassTUTProp = Instantiate(medSprayGlassTUT);
                 medSprayGlassTUTProp.transform.parent = gameObject.transform;
@@ -85,7 +85,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstOne : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneTwo/Tools/Star2").SetActive(true);
                 tweezerCottonGlass.GetComponent<BoxCollider>().enabled = true;
-                tweezerCottonGlass.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                tweezerCottonGlass.GetComponent<SpriteRenderer>().color = Color.white;
 
                 tweezerCottonGlassTUTProp = Instantiate(tweezerCottonGlassTUT);
                 tweezerCottonGlassTUTProp.transform.parent = gameObject.transform;
@@ -110,7 +110,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstOne : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneTwo/Tools/Star3").SetActive(true);
                 surgicalNeedleGlass.GetComponent<BoxCollider>().enabled = true;
-                surgicalNeedleGlass.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                surgicalNeedleGlass.GetComponent<SpriteRenderer>().color = Color.white;
 
                 surgicalNeedleGlassTUTProp = Instantiate(surgicalNeedleGlassTUT);
                 surgicalNeedleGlassTUTProp.transform.parent = gameObject.transform;
@@ -135,7 +135,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstOne : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneTwo/Tools/Star4").SetActive(true);
                 cornRemoverGlass.GetComponent<BoxCollider>().enabled = true;
-                cornRemoverGlass.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                cornRemoverGlass.GetComponent<SpriteRenderer>().color = Color.white;
 
                 cornRemoverGlassTUTProp = Instantiate(cornRemoverGlassTUT);
                 cornRemoverGlassTUTProp.transform.parent = gameObject.transform;

@@ -59,7 +59,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstTwo : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneThree/Tools/Star1").SetActive(true);
                 footRollerNail.GetComponent<BoxCollider>().enabled = true;
-                footRollerNail.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                footRollerNail.GetComponent<SpriteRenderer>().color = Color.white;
 
                 footRollerNailTUTProp = Instantiate(footRollerNailTUT);
                 footRollerNailTUTProp.transform.parent = gameObject.transform;
@@ -85,7 +85,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstTwo : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneThree/Tools/Star2").SetActive(true);
                 tweezerCottonNail.GetComponent<BoxCollider>().enabled = true;
-                tweezerCottonNail.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                tweezerCottonNail.GetComponent<SpriteRenderer>().color = Color.white;
 
                 tweezerCottonNailTUTProp = Instantiate(tweezerCottonNailTUT);
                 tweezerCottonNailTUTProp.transform.parent = gameObject.transform;
@@ -107,7 +107,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstTwo : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneThree/Tools/Star3").SetActive(true);
                 medSprayNail.GetComponent<BoxCollider>().enabled = true;
-                medSprayNail.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                medSprayNail.GetComponent<SpriteRenderer>().color = Color.white;
 
                 medSprayNailTUTProp = Instantiate(medSprayNailTUT);
                 medSprayNailTUTProp.transform.parent = gameObject.transform;
@@ -130,7 +130,7 @@ public class ToolColliderEnableDisableScriptForCharacterFirstTwo : MonoBehaviour
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter1(Clone)/forCharacterOneThree/Tools/Star4").SetActive(true);
                 bandAidNail.GetComponent<BoxCollider>().enabled = true;
-                bandAidNail.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+                bandAidNail.GetComponent<SpriteRenderer>().color = Color.white;
 
                 bandAidNailTUTProp = Instantiate(bandAidNailTUT);
                 bandAidNailTUTProp.transform.parent = gameObject.transform;

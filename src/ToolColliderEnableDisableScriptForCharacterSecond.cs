@@ -64,7 +64,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
            GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/Star1").SetActive(true);
             scissor.GetComponent<BoxCollider>().enabled = true;
             // White at alpha 1 draws the sprite untinted, which marks the tool as now usable.
-            scissor.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            scissor.GetComponent<SpriteRenderer>().color = Color.white;
             scissorTUTProp = Instantiate(scissorTUT);
             scissorTUTProp.transform.parent = gameObject.transform;
             scissorTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
@@ -83,7 +83,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
         {
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/Star2").SetActive(true);
             ointment.GetComponent<BoxCollider>().enabled = true;
-            ointment.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            ointment.GetComponent<SpriteRenderer>().color = Color.white;
             ointmentTUTProp = Instantiate(ointmentTUT);
             ointmentTUTProp.transform.parent = gameObject.transform;
             ointmentTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
@@ -97,7 +97,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
         {
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/Star3").SetActive(true);
             bandaid.GetComponent<BoxCollider>().enabled = true;
-            bandaid.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            bandaid.GetComponent<SpriteRenderer>().color = Color.white;
             bandaidTUTProp = Instantiate(bandaidTUT);
             bandaidTUTProp.transform.parent = gameObject.transform;
             bandaidTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
@@ -113,7 +113,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
         {
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/Star4").SetActive(true);
             xraymachine.GetComponent<BoxCollider>().enabled = true;
-            xraymachine.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            xraymachine.GetComponent<SpriteRenderer>().color = Color.white;
             xraymachineTUTProp = Instantiate(xraymachineTUT);
             xraymachineTUTProp.transform.parent = gameObject.transform;
             xraymachineTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
@@ -137,7 +137,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
             // The shower stays locked while the panel is open; CloseBrokenBonesScene unlocks it
             // again.
             watershower.GetComponent<BoxCollider>().enabled = false;
-            BoneOintment.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            BoneOintment.GetComponent<SpriteRenderer>().color = Color.white;
             BoneOintmentTUTProp = Instantiate(BoneOintmentTUT);
             BoneOintmentTUTProp.transform.parent = gameObject.transform;
             // Hints inside the panel use their own offset (-30, 200) and scale (80, 75).
@@ -157,7 +157,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/BrokenBonesSceneFirst/Problems/LeftBone/Ring12").SetActive(true);
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/BrokenBonesSceneFirst/Problems/RightBone/Ring13").SetActive(true);
             BonePlate.GetComponent<BoxCollider>().enabled = true;
-            BonePlate.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            BonePlate.GetComponent<SpriteRenderer>().color = Color.white;
             BonePlateTUTProp = Instantiate(BonePlateTUT);
             BonePlateTUTProp.transform.parent = gameObject.transform;
             BonePlateTUTProp.transform.localPosition = new Vector3(-30, 200, 0);
@@ -222,7 +222,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
         GameObject.Find("MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/XrayMachineBack").GetComponent<Animator>().enabled = true;
         yield return new WaitForSeconds(4f);
         bandageroll.GetComponent<BoxCollider>().enabled = true;
-        bandageroll.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+        bandageroll.GetComponent<SpriteRenderer>().color = Color.white;
     }
 
     /// <summary>

@@ -57,7 +57,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         if (step1 == true && GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/Tools/Star1").gameObject.activeInHierarchy == true)
         {
             KnifeSwell.GetComponent<BoxCollider>().enabled = true;
-            KnifeSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            KnifeSwell.GetComponent<SpriteRenderer>().color = Color.white;
             KnifeSwellTUTProp = Instantiate(KnifeSwellTUT);
             KnifeSwellTUTProp.transform.parent = gameObject.transform;
             KnifeSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
@@ -74,7 +74,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         if (step2 == true && GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/Tools/Star2").activeInHierarchy == true)
         {
             xraymachineSwell.GetComponent<BoxCollider>().enabled = true;
-            xraymachineSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            xraymachineSwell.GetComponent<SpriteRenderer>().color = Color.white;
             xrayswell = true;
             if (xrayswell == true)
             {
@@ -97,7 +97,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         if (step21 == true && GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/BrokenBonesSceneSecond").activeInHierarchy == true)
         {
             VaccumPipeSwell.GetComponent<BoxCollider>().enabled = true;
-            VaccumPipeSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            VaccumPipeSwell.GetComponent<SpriteRenderer>().color = Color.white;
             TweezerCottonSwell.GetComponent<BoxCollider>().enabled = false;
             VaccumPipeSwellTUTProp = Instantiate(VaccumPipeSwellTUT);
             VaccumPipeSwellTUTProp.transform.parent = gameObject.transform;
@@ -113,7 +113,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         {
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/BrokenBonesSceneSecond/Star6").SetActive(true);
             BoneOintmentSwell.GetComponent<BoxCollider>().enabled = true;
-            BoneOintmentSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            BoneOintmentSwell.GetComponent<SpriteRenderer>().color = Color.white;
             BoneOintmentSwellTUTProp = Instantiate(BoneOintmentSwellTUT);
             BoneOintmentSwellTUTProp.transform.parent = gameObject.transform;
             BoneOintmentSwellTUTProp.transform.localPosition = new Vector3(-30, 200, 0);
@@ -136,7 +136,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             // panel is still showing.
             StartCoroutine(CloseBrokenBonesScene());
             SurgicalNeedleSwell.GetComponent<BoxCollider>().enabled = true;
-            SurgicalNeedleSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            SurgicalNeedleSwell.GetComponent<SpriteRenderer>().color = Color.white;
             TweezerCottonSwell.GetComponent<BoxCollider>().enabled = true;
             SurgicalNeedleSwellTUTProp = Instantiate(SurgicalNeedleSwellTUT);
             SurgicalNeedleSwellTUTProp.transform.parent = gameObject.transform;
@@ -162,7 +162,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         {
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/Tools/Star3").SetActive(true);
             BandageRollSwell.GetComponent<BoxCollider>().enabled = true;
-            BandageRollSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            BandageRollSwell.GetComponent<SpriteRenderer>().color = Color.white;
             BandageRollSwellTutProp = Instantiate(BandageRollSwellTUT);
             BandageRollSwellTutProp.transform.parent = gameObject.transform;
             BandageRollSwellTutProp.transform.localPosition = new Vector3(-39, 198, 0);
@@ -175,7 +175,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         if (step6 == true && GameObject.Find("BandageSwell1").GetComponent<SpriteRenderer>().enabled == true && GameObject.Find("BandageSwell2").GetComponent<SpriteRenderer>().enabled == true)
         {
             IcePackSwell.GetComponent<BoxCollider>().enabled = true;
-            IcePackSwell.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
+            IcePackSwell.GetComponent<SpriteRenderer>().color = Color.white;
             IcePackSwellTUTProp = Instantiate(IcePackSwellTUT);
             IcePackSwellTUTProp.transform.parent = gameObject.transform;
             IcePackSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);

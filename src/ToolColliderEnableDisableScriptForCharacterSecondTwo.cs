@@ -69,7 +69,7 @@ using UnityEngine.UI;
             if (step1 == true && GameObject.Find("Bug1") == null && GameObject.Find("Bug2") == null && GameObject.Find("Bug3") == null && GameObject.Find("Bug4") == null)
             {
                 IcePackBug.GetComponent<BoxCollider>().enabled = true;
-                IcePackBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                IcePackBug.GetComponent<SpriteRenderer>().color = Color.white;
 
                 IcePackBugTUTProp = Instantiate(IcePackBugTUT);
                 IcePackBugTUTProp.transform.parent = this.gameObject.transform;
@@ -87,7 +87,7 @@ using UnityEngine.UI;
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoThree/Tools/Star1").SetActive(true);
               
                 TweezerCottonBug.GetComponent<BoxCollider>().enabled = true;
-                TweezerCottonBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                TweezerCottonBug.GetComponent<SpriteRenderer>().color = Color.white;
 
                 TweezerCottonBugTUTProp = Instantiate(TweezerCottonBugTUT);
                 TweezerCottonBugTUTProp.transform.parent = this.gameObject.transform;
@@ -107,7 +107,7 @@ using UnityEngine.UI;
               
                        
                 VaccumBug.GetComponent<BoxCollider>().enabled = true;
-                VaccumBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                VaccumBug.GetComponent<SpriteRenderer>().color = Color.white;
 
                 VaccumBugTUTProp = Instantiate(VaccumBugTUT);
                 VaccumBugTUTProp.transform.parent = this.gameObject.transform;
@@ -126,7 +126,7 @@ using UnityEngine.UI;
               
           
                 SurgicalNeedleBug.GetComponent<BoxCollider>().enabled = true;
-                SurgicalNeedleBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                SurgicalNeedleBug.GetComponent<SpriteRenderer>().color = Color.white;
 
                 SurgicalNeedleBugTUTProp = Instantiate(SurgicalNeedleBugTUT);
                 SurgicalNeedleBugTUTProp.transform.parent = this.gameObject.transform;
@@ -145,7 +145,7 @@ using UnityEngine.UI;
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoThree/Tools/Star4").SetActive(true);
                 XrayMachineBug.GetComponent<BoxCollider>().enabled = true;
                 XrayMachineBug.GetComponent<BoxCollider>().enabled = true;
-                XrayMachineBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                XrayMachineBug.GetComponent<SpriteRenderer>().color = Color.white;
 
 				XrayMachineBugTUTProp = Instantiate(XrayMachineBugTUT);
 				XrayMachineBugTUTProp.transform.parent = this.gameObject.transform;
@@ -170,7 +170,7 @@ using UnityEngine.UI;
             if (step6 == true && BrokenBonesSceneThird.activeInHierarchy == true)
             {
                 BoneOintmentBug.GetComponent<BoxCollider>().enabled = true;
-                BoneOintmentBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                BoneOintmentBug.GetComponent<SpriteRenderer>().color = Color.white;
 
                 IcePackBug.GetComponent<BoxCollider>().enabled = false;
 
@@ -191,7 +191,7 @@ using UnityEngine.UI;
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoThree/BrokenBonesSceneThird/Problems/Ring31").SetActive(true);
 
                 BonePlateBug.GetComponent<BoxCollider>().enabled = true;
-                BonePlateBug.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                BonePlateBug.GetComponent<SpriteRenderer>().color = Color.white;
 
                 BonePlateBugTUTProp = Instantiate(BonePlateBugTUT);
                 BonePlateBugTUTProp.transform.parent = this.gameObject.transform;

@@ -55,7 +55,7 @@ using UnityEngine;
             if (step1 == true)
             {
                 NailClipper.GetComponent<BoxCollider>().enabled = true;
-               NailClipper.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+               NailClipper.GetComponent<SpriteRenderer>().color = Color.white;
 
                 NailClipperTUTProp = Instantiate(NailClipperTUT);
                 NailClipperTUTProp.transform.parent = this.transform;
@@ -72,7 +72,7 @@ using UnityEngine;
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenFirst/character1/Toolss1/Star1").SetActive(true);
 
                 TweezerCottonFinger.GetComponent<BoxCollider>().enabled = true;
-                TweezerCottonFinger.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                TweezerCottonFinger.GetComponent<SpriteRenderer>().color = Color.white;
 
                 TweezerCottonFingerTUTProp = Instantiate(TweezerCottonFingerTUT);
                 TweezerCottonFingerTUTProp.transform.parent = this.transform;
@@ -87,7 +87,7 @@ using UnityEngine;
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenFirst/character1/Toolss1/Star2").SetActive(true);
                 FootFile.GetComponent<BoxCollider>().enabled = true;
-                FootFile.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                FootFile.GetComponent<SpriteRenderer>().color = Color.white;
 
                 FootFileTUTProp = Instantiate(FootFileTUT);
                 FootFileTUTProp.transform.parent = this.transform;
@@ -103,7 +103,7 @@ using UnityEngine;
             {
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenFirst/character1/Toolss1/Star3").SetActive(true);
                 CuticleRemover.GetComponent<BoxCollider>().enabled = true;
-                CuticleRemover.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                CuticleRemover.GetComponent<SpriteRenderer>().color = Color.white;
 
                 CuticleRemoverTUTProp = Instantiate(CuticleRemoverTUT);
                 CuticleRemoverTUTProp.transform.parent = this.transform;

@@ -49,7 +49,7 @@ using UnityEngine;
             if (step1 == true)
             {
                 NailClipper.GetComponent<BoxCollider>().enabled = true;
-                NailClipper.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                NailClipper.GetComponent<SpriteRenderer>().color = Color.white;
              
                 NailClipperTUTProp = Instantiate(NailClipperTUT);
                 NailClipperTUTProp.transform.parent = this.transform;
@@ -66,7 +66,7 @@ using UnityEngine;
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenSecond/character2/Toolss2/Star1").SetActive(true);
 
                 TweezerCottonFinger.GetComponent<BoxCollider>().enabled = true;
-                TweezerCottonFinger.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                TweezerCottonFinger.GetComponent<SpriteRenderer>().color = Color.white;
 
                 TweezerCottonFingerTUTProp = Instantiate(TweezerCottonFingerTUT);
                 TweezerCottonFingerTUTProp.transform.parent = this.transform;
@@ -83,7 +83,7 @@ using UnityEngine;
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenSecond/character2/Toolss2/Star2").SetActive(true);
 
                 CuticleRemover.GetComponent<BoxCollider>().enabled = true;
-                CuticleRemover.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+                CuticleRemover.GetComponent<SpriteRenderer>().color = Color.white;
                 
                 CuticleRemoverTUTProp = Instantiate(CuticleRemoverTUT);
                 CuticleRemoverTUTProp.transform.parent = this.transform;

@@ -53,7 +53,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger3 : MonoBehav
 			// This block runs on the first frame after Start, so the magnifier hint from Start is
 			// replaced almost at once by the tweezer hint.
 			TweezerCottonFinger.GetComponent<BoxCollider> ().enabled = true;
-			TweezerCottonFinger.GetComponent<SpriteRenderer> ().color = new Color (1F, 1, 1, 1);
+			TweezerCottonFinger.GetComponent<SpriteRenderer> ().color = Color.white;
 			TweezerCottonFingerTUTProp = Instantiate (TweezerCottonFingerTUT);
 			TweezerCottonFingerTUTProp.transform.parent = transform;
 			TweezerCottonFingerTUTProp.transform.localPosition = new Vector3 (-25, 261, 0);
@@ -69,7 +69,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger3 : MonoBehav
 
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenThird/character3/Toolss3/Star1").SetActive (true);
 			FootFile.GetComponent<BoxCollider> ().enabled = true;
-			FootFile.GetComponent<SpriteRenderer> ().color = new Color (1F, 1, 1, 1);
+			FootFile.GetComponent<SpriteRenderer> ().color = Color.white;
 			FootFileTUTProp = Instantiate (FootFileTUT);
 			FootFileTUTProp.transform.parent = transform;
 			FootFileTUTProp.transform.localPosition = new Vector3 (-25, 261, 0);

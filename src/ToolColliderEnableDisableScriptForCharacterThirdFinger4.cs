@@ -56,7 +56,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 		// hint is replaced by the clipper hint.
 		if (step1 == true) {
 			NailClipper.GetComponent<BoxCollider> ().enabled = true;
-			NailClipper.GetComponent<SpriteRenderer> ().color = new Color (1F, 1, 1, 1);
+			NailClipper.GetComponent<SpriteRenderer> ().color = Color.white;
 			NailClipperTUTProp = Instantiate (NailClipperTUT);
 			NailClipperTUTProp.transform.parent = transform;
 			// Every tool hint on this screen uses the same local position and scale, so each new
@@ -73,7 +73,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenFourth/character4/Toolss4/Star1").SetActive (true);
 			FootFile.GetComponent<BoxCollider> ().enabled = true;
-			FootFile.GetComponent<SpriteRenderer> ().color = new Color (1F, 1, 1, 1);
+			FootFile.GetComponent<SpriteRenderer> ().color = Color.white;
 			FootFileTUTProp = Instantiate (FootFileTUT);
 			FootFileTUTProp.transform.parent = transform;
 			FootFileTUTProp.transform.localPosition = new Vector3 (-25, 261, 0);
@@ -87,7 +87,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 		if (step3 == true && GameObject.Find("BrownLayer4") == null) {
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenFourth/character4/Toolss4/Star2").SetActive (true);
 			CuticleRemover.GetComponent<BoxCollider>().enabled = true;
-			CuticleRemover.GetComponent<SpriteRenderer> ().color = new Color(1F,1,1,1);
+			CuticleRemover.GetComponent<SpriteRenderer> ().color = Color.white;
 			CuticleRemoverTUTProp = Instantiate(CuticleRemoverTUT);
 			CuticleRemoverTUTProp.transform.parent = transform;
 			CuticleRemoverTUTProp.transform.localPosition = new Vector3(-25, 261, 0);

@@ -51,7 +51,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger5 : MonoBehav
 		// Fires on the first frame after Start, swapping the magnifier hint for the tweezer hint.
 		if (step1 == true) {
 			TweezerCottonFinger.GetComponent<BoxCollider>().enabled = true;
-			TweezerCottonFinger.GetComponent<SpriteRenderer> ().color = new Color(1F,1,1,1);
+			TweezerCottonFinger.GetComponent<SpriteRenderer> ().color = Color.white;
 			TweezerCottonFingerTUTProp = Instantiate(TweezerCottonFingerTUT);
 			TweezerCottonFingerTUTProp.transform.parent = transform;
 			TweezerCottonFingerTUTProp.transform.localPosition = new Vector3(-25, 261, 0);
@@ -66,7 +66,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger5 : MonoBehav
 			
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/FingerCleanScreenFifth/character5/Toolss5/Star1").SetActive (true);
 			CuticleRemover.GetComponent<BoxCollider>().enabled = true;
-			CuticleRemover.GetComponent<SpriteRenderer> ().color = new Color(1F,1,1,1);
+			CuticleRemover.GetComponent<SpriteRenderer> ().color = Color.white;
 			CuticleRemoverTUTProp = Instantiate(CuticleRemoverTUT);
 			CuticleRemoverTUTProp.transform.parent = transform;
 			CuticleRemoverTUTProp.transform.localPosition = new Vector3(-25, 261, 0);
