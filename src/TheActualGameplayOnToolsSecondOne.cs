@@ -228,7 +228,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
 
                 if (countForSound == 1)
                 {
-                    StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                    StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
                 }
                 problemToBeSolvedByRemovingAlpha = other.gameObject;
 
@@ -253,7 +253,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
 
                     if (countForSound == 1)
                     {
-                        StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                        StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
                     }
                     problemToBeSolvedByRemovingAlpha = other.gameObject;
                 
@@ -280,7 +280,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                 if (countForSound == 1)
                 {
                     Invoke("Bandage",1.5f);
-                    StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                    StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
                 }
 
             }
@@ -323,7 +323,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                         particleSystemPositioningGameobject = Instantiate(particleEffectOnTeeth);
                         particleSystemPositioningGameobject.transform.parent = other.transform;
                         particleSystemPositioningGameobject.transform.localPosition = new Vector3(.01447146f, -.06212182f, 2.148542e-05f);
-                        StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                        StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
                     }
 
 
@@ -382,7 +382,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                         }
                         brushFogParticlePositioning.transform.localRotation = Quaternion.Euler(0, 0, 0);
                     }
-                    StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                    StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
                 }
             }
         }
@@ -443,7 +443,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                     {
                         GameObject.Find("StitchSwell4").GetComponent<Collider>().enabled = false;
                         GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/character/Problems/StitchSwell5").SetActive(false);
-                        StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                        StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
                     }
                     
                     
@@ -482,7 +482,7 @@ public class TheActualGameplayOnToolsSecondOne : MonoBehaviour
                         particleSystemPositioningGameobject = Instantiate(particleEffectOnTeeth);
                         particleSystemPositioningGameobject.transform.parent = other.transform;
                         particleSystemPositioningGameobject.transform.localPosition = new Vector3(-.07f, .06f, 8.817115e-06f);
-                        StartCoroutine(HideGameobjectAfterItsDone((other.gameObject)));
+                        StartCoroutine(HideGameobjectAfterItsDone(other.gameObject));
                     }
                 }
             }
