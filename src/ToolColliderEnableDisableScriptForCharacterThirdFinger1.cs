@@ -121,7 +121,7 @@ using UnityEngine;
 
                 Destroy(CuticleRemoverTUTProp);
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/Tools/Magnifier").GetComponent<BoxCollider>().enabled = true;
-                StartCoroutine(FirstFinger());
+                StartCoroutine(CloseFingerScreen());
                 PlayerPrefs.SetInt("FingerScreen1", 1);
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Star1").SetActive(true);
                 step5 = false;
@@ -129,7 +129,7 @@ using UnityEngine;
         }
 
 
-        IEnumerator FirstFinger()
+        IEnumerator CloseFingerScreen()
         {
             yield return new WaitForSeconds(3);
             FingerOne.SetActive(false);

@@ -103,14 +103,14 @@ using UnityEngine;
 
                 Destroy(CuticleRemoverTUTProp);
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/Tools/Magnifier").GetComponent<BoxCollider>().enabled = true;
-                StartCoroutine(FirstFinger());
+                StartCoroutine(CloseFingerScreen());
                 PlayerPrefs.SetInt("FingerScreen2", 2);
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Star2").SetActive(true);
                 step4 = false;
             }
         }
 
-        IEnumerator FirstFinger()
+        IEnumerator CloseFingerScreen()
         {
             yield return new WaitForSeconds(3);
             FingerTwo.SetActive(false);

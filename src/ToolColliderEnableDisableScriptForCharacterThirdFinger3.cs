@@ -88,7 +88,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger3 : MonoBehav
 			step5 = true;
 			step4 = false;
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/Tools/Magnifier").GetComponent<BoxCollider> ().enabled = true;
-			StartCoroutine (FirstFinger ());
+			StartCoroutine (CloseFingerScreen ());
 			// The saved value is the finger number.
 			PlayerPrefs.SetInt ("FingerScreen3", 3);
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Star3").SetActive (true);
@@ -96,7 +96,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger3 : MonoBehav
 			
 	}
 
-	IEnumerator FirstFinger ()
+	IEnumerator CloseFingerScreen ()
 	{
 		// After three seconds FingerThree is hidden, and an interstitial is shown unless the
 		// NOADSFootDoctor pref equals 1.

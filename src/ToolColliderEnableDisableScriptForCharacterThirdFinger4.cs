@@ -105,7 +105,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Finger4").SetActive (false);
 			Destroy (CuticleRemoverTUTProp);
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/Tools/Magnifier").GetComponent<BoxCollider> ().enabled = true;
-			StartCoroutine (FirstFinger ());
+			StartCoroutine (CloseFingerScreen ());
 			// Saved progress key for this finger; the stored value is the finger number.
 			PlayerPrefs.SetInt ("FingerScreen4", 4);
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Star4").SetActive (true);
@@ -114,7 +114,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger4 : MonoBehav
 			
 	}
 
-	IEnumerator FirstFinger ()
+	IEnumerator CloseFingerScreen ()
 	{
 		// Three seconds after the last step FingerFour is hidden; the interstitial is skipped when
 		// NOADSFootDoctor equals 1.

@@ -84,7 +84,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger5 : MonoBehav
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Finger5").SetActive (false);
 			Destroy (CuticleRemoverTUTProp);
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/Tools/Magnifier").GetComponent<BoxCollider> ().enabled = true;
-			StartCoroutine (FirstFinger ());
+			StartCoroutine (CloseFingerScreen ());
 			PlayerPrefs.SetInt ("FingerScreen5", 5);
 			GameObject.Find ("UI Root/Camera/MainGamePlayPanelForCharacter3(Clone)/forCharacter3/character/Problems/Star5").SetActive (true);
 			// MagnifierStar = 1 is the condition under which
@@ -96,7 +96,7 @@ public class ToolColliderEnableDisableScriptForCharacterThirdFinger5 : MonoBehav
 			
 	}
 
-	IEnumerator FirstFinger ()
+	IEnumerator CloseFingerScreen ()
 	{
 		// This finger waits two seconds, one less than fingers three and four, before hiding
 		// FingerFive and possibly showing an ad.
