@@ -182,8 +182,8 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
         {
             GameObject.Find("MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/XrayMachineBack").GetComponent<SpriteRenderer>().enabled = true;
             // The bandage roll hint appears now, but the roll itself is unlocked only after the 4
-            // s wait in XraySwellBack.
-            StartCoroutine(XraySwellBack());
+            // s wait in XrayBack.
+            StartCoroutine(XrayBack());
             bandagerollTUTProp = Instantiate(bandagerollTUT);
             bandagerollTUTProp.transform.parent = gameObject.transform;
             bandagerollTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
@@ -217,7 +217,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecond : MonoBehaviour
     /// Plays the x-ray machine's return animation and, after 4 s, unlocks the bandage roll for step
     /// 9.
     /// </summary>
-    IEnumerator XraySwellBack()
+    IEnumerator XrayBack()
     {
         GameObject.Find("MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoOne/Tools/XrayMachineBack").GetComponent<Animator>().enabled = true;
         yield return new WaitForSeconds(4f);

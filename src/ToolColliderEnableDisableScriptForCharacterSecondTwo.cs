@@ -217,7 +217,7 @@ using UnityEngine.UI;
                 Destroy(BonePlateBugTUTProp);
 
                 GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoThree/Tools/XrayMachineBugBack").GetComponent<SpriteRenderer>().enabled = true;
-                StartCoroutine(XraySwellBack());
+                StartCoroutine(XrayBugBack());
 
 
                 PlayerPrefs.SetInt("ThirdScene",1);
@@ -226,7 +226,7 @@ using UnityEngine.UI;
             }
         }
 
-        IEnumerator XraySwellBack()
+        IEnumerator XrayBugBack()
         {
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoThree/Tools/XrayMachineBugBack").GetComponent<Animator>().enabled = true;
             yield return new WaitForSeconds(4f);
