@@ -26,7 +26,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
     /// <summary>
     /// Live hint copies; each is destroyed when the step that follows it begins.
     /// </summary>
-    GameObject TweezerCottonSwellTUTProp, KnifeSwellTUTProp, VaccumPipeSwellTUTProp, BoneOintmentSwellTUTProp,SurgicalNeedleSwellTUTProp, BandageRollSwellTutProp, IcePackSwellTUTProp,xraymachineSwellProp;
+    GameObject TweezerCottonSwellTUTProp, KnifeSwellTUTProp, VaccumPipeSwellTUTProp, BoneOintmentSwellTUTProp,SurgicalNeedleSwellTUTProp, BandageRollSwellTUTProp, IcePackSwellTUTProp,xraymachineSwellTUTProp;
     public GameObject NextButtonInSecondScene;
     bool xrayswell;
 
@@ -78,10 +78,10 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             xrayswell = true;
             if (xrayswell == true)
             {
-                xraymachineSwellProp = Instantiate(xraymachineSwellTUT);
-                xraymachineSwellProp.transform.parent = gameObject.transform;
-                xraymachineSwellProp.transform.localPosition = new Vector3(-39, 198, 0);
-                xraymachineSwellProp.transform.localScale = new Vector3(85, 80, 0);
+                xraymachineSwellTUTProp = Instantiate(xraymachineSwellTUT);
+                xraymachineSwellTUTProp.transform.parent = gameObject.transform;
+                xraymachineSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
+                xraymachineSwellTUTProp.transform.localScale = new Vector3(85, 80, 0);
                 xrayswell = false;
             }
 
@@ -104,7 +104,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             // Hints inside the panel use the offset (-30, 200) and scale (80, 75).
             VaccumPipeSwellTUTProp.transform.localPosition = new Vector3(-30, 200, 0);
             VaccumPipeSwellTUTProp.transform.localScale = new Vector3(80, 75, 0);
-            Destroy(xraymachineSwellProp);
+            Destroy(xraymachineSwellTUTProp);
             step3 = true; step21 = false;
         }
 
@@ -163,10 +163,10 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             GameObject.Find("UI Root/Camera/MainGamePlayPanelForCharacter2(Clone)/forCharacterTwoTwo/Tools/Star3").SetActive(true);
             BandageRollSwell.GetComponent<BoxCollider>().enabled = true;
             BandageRollSwell.GetComponent<SpriteRenderer>().color = Color.white;
-            BandageRollSwellTutProp = Instantiate(BandageRollSwellTUT);
-            BandageRollSwellTutProp.transform.parent = gameObject.transform;
-            BandageRollSwellTutProp.transform.localPosition = new Vector3(-39, 198, 0);
-            BandageRollSwellTutProp.transform.localScale = new Vector3(85, 80, 0);
+            BandageRollSwellTUTProp = Instantiate(BandageRollSwellTUT);
+            BandageRollSwellTUTProp.transform.parent = gameObject.transform;
+            BandageRollSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
+            BandageRollSwellTUTProp.transform.localScale = new Vector3(85, 80, 0);
             Destroy(SurgicalNeedleSwellTUTProp);
             step6 = true; step51 = false;
         }
@@ -180,7 +180,7 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
             IcePackSwellTUTProp.transform.parent = gameObject.transform;
             IcePackSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
             IcePackSwellTUTProp.transform.localScale = new Vector3(85, 80, 0);
-            Destroy(BandageRollSwellTutProp);
+            Destroy(BandageRollSwellTUTProp);
 
             step7 = true; step6 = false;
         }
