@@ -9,7 +9,7 @@ public class TakingPicNdSaving : MonoBehaviour {
 	public Touch touch;
 	public string screenshotFilename = "ScreenShot.png";
 
-	private Guid Screen_Shot_Count;
+	private Guid Screen_Shot_Id;
 	public GameObject BackFootBtn;
 	public GameObject FrontFootBtn;
 	public GameObject homeButton;
@@ -28,7 +28,7 @@ public class TakingPicNdSaving : MonoBehaviour {
 	{
 	}
 
-	IEnumerator Gap1()
+	IEnumerator TakeSnapWithoutButtons()
 	{
 		SoundManager.instance.PlayClickSound ();
 		BackFootBtn.SetActive (false);
@@ -64,15 +64,15 @@ public class TakingPicNdSaving : MonoBehaviour {
 		} else {
 
 		}
-		StartCoroutine (Gap1 ());
+		StartCoroutine (TakeSnapWithoutButtons ());
 	}
 	public void SaveToGallery()
 	{
 		
 		SocialPlugin.makeToast("Saving To Gallery...");
 
-		Screen_Shot_Count = System.Guid.NewGuid ();
-		String Screen_Shot_Name = "Screenshot_"+Screen_Shot_Count+".png";
+		Screen_Shot_Id = System.Guid.NewGuid ();
+		String Screen_Shot_Name = "Screenshot_"+Screen_Shot_Id+".png";
 				
 		var tex = new Texture2D(Screen.width,Screen.height-(Screen.height*1/15), TextureFormat.RGB24, false);
 		tex.ReadPixels(new Rect(0, Screen.height/15f, Screen.width, Screen.height-(Screen.height*1/15)), 0, 0);
@@ -90,8 +90,8 @@ public class TakingPicNdSaving : MonoBehaviour {
 		{
 			AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject context = player.GetStatic<AndroidJavaObject>("currentActivity");
-			AndroidJavaClass JC = new AndroidJavaClass("com.example.refresgallery.RefreshFromUnity");
-			JC.CallStatic("RefreshGallery", context, savePath);
+			AndroidJavaClass galleryRefresher = new AndroidJavaClass("com.example.refresgallery.RefreshFromUnity");
+			galleryRefresher.CallStatic("RefreshGallery", context, savePath);
 			
 			Destroy (tex);
 				
