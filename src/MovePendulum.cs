@@ -6,7 +6,7 @@ using UnityEngine;
 
 public class MovePendulum : MonoBehaviour
 {
-    private float startTime = 0f;
+    private float elapsedTime = 0f;
     private Quaternion qStart;
     private Quaternion qEnd;
     public float speed = 2f;
@@ -22,9 +22,9 @@ public class MovePendulum : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        startTime += Time.deltaTime;
+        elapsedTime += Time.deltaTime;
         // The sine is shifted a quarter turn and mapped to 0..1, so at time 0 the weight is 1 and
         // the swing begins at -angle.
-        transform.rotation = Quaternion.Lerp(qStart, qEnd, (Mathf.Sin(startTime * speed + Mathf.PI * 0.5f) + 1f) / 2f);
+        transform.rotation = Quaternion.Lerp(qStart, qEnd, (Mathf.Sin(elapsedTime * speed + Mathf.PI * 0.5f) + 1f) / 2f);
     }
 }
