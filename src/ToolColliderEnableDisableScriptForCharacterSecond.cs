@@ -1,5 +1,5 @@
 /*
- * Drives the first patient's treatment as a step machine polled every frame. Exactly one step flag
+ * Drives patient 2's first treatment as a step machine polled every frame. Exactly one step flag
  * is true at a time. Update checks that step's condition against the scene, such as named objects
  * gone, sprite renderers switched off or the broken-bones panel shown. When the condition holds,
  * the step unlocks the next tool's collider, draws its sprite at full colour, swaps the hint
