@@ -28,7 +28,6 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
     /// </summary>
     GameObject TweezerCottonSwellTUTProp, KnifeSwellTUTProp, VaccumPipeSwellTUTProp, BoneOintmentSwellTUTProp,SurgicalNeedleSwellTUTProp, BandageRollSwellTUTProp, IcePackSwellTUTProp,xraymachineSwellTUTProp;
     public GameObject NextButtonInSecondScene;
-    bool xrayswell;
 
     void Start()
     {
@@ -75,15 +74,10 @@ public class ToolColliderEnableDisableScriptForCharacterSecondOne : MonoBehaviou
         {
             xraymachineSwell.GetComponent<BoxCollider>().enabled = true;
             xraymachineSwell.GetComponent<SpriteRenderer>().color = Color.white;
-            xrayswell = true;
-            if (xrayswell == true)
-            {
-                xraymachineSwellTUTProp = Instantiate(xraymachineSwellTUT);
-                xraymachineSwellTUTProp.transform.parent = gameObject.transform;
-                xraymachineSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
-                xraymachineSwellTUTProp.transform.localScale = new Vector3(85, 80, 0);
-                xrayswell = false;
-            }
+            xraymachineSwellTUTProp = Instantiate(xraymachineSwellTUT);
+            xraymachineSwellTUTProp.transform.parent = gameObject.transform;
+            xraymachineSwellTUTProp.transform.localPosition = new Vector3(-39, 198, 0);
+            xraymachineSwellTUTProp.transform.localScale = new Vector3(85, 80, 0);
 
             Invoke("BlueXray", 3f);
             Destroy(KnifeSwellTUTProp);
