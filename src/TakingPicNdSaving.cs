@@ -75,7 +75,7 @@ public class TakingPicNdSaving : MonoBehaviour {
 		String Screen_Shot_Name = "Screenshot_"+Screen_Shot_Id+".png";
 				
 		var tex = new Texture2D(Screen.width,Screen.height-(Screen.height*1/15), TextureFormat.RGB24, false);
-		tex.ReadPixels(new Rect(0, Screen.height/15f, Screen.width, Screen.height-(Screen.height*1/15)), 0, 0);
+		tex.ReadPixels(new Rect(0, Screen.height*1/15, Screen.width, Screen.height-(Screen.height*1/15)), 0, 0);
 		tex.Apply();
 		byte[] bytes = tex.EncodeToPNG();
 		var savePath = "/sdcard/FootDoctor/" +Screen_Shot_Name;

@@ -23,7 +23,7 @@ public class PhotoTests : SceneTest
         TakingPicNdSaving photo = panel.AddComponent<TakingPicNdSaving>();
         Host.WireAll();
         Screen.width = 300;
-        Screen.height = 450;
+        Screen.height = 800;
         Host.Run(0.1f);
         Console.SetOut(log);
         return photo;
@@ -51,11 +51,11 @@ public class PhotoTests : SceneTest
             byte[] png = File.ReadAllBytes(saved);
             Assert.Equal(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, png[..8]);
             Assert.Equal(300, (png[16] << 24) | (png[17] << 16) | (png[18] << 8) | png[19]);
-            Assert.Equal(420, (png[20] << 24) | (png[21] << 16) | (png[22] << 8) | png[23]);
+            Assert.Equal(747, (png[20] << 24) | (png[21] << 16) | (png[22] << 8) | png[23]);
             int idat = (png[33] << 24) | (png[34] << 16) | (png[35] << 8) | png[36];
             MemoryStream pixels = new MemoryStream();
             new ZLibStream(new MemoryStream(png, 41, idat), CompressionMode.Decompress).CopyTo(pixels);
-            Assert.Equal(420 * (1 + 3 * 300), pixels.Length);
+            Assert.Equal(747 * (1 + 3 * 300), pixels.Length);
             Assert.Contains("Toast: Saving To Gallery...", log.ToString());
             Assert.Contains("RefreshGallery(com.unity3d.player.UnityPlayer.currentActivity, " + saved + ")", log.ToString());
 
