@@ -142,9 +142,4 @@ public abstract class SceneTest : IDisposable
         Console.SetError(standardError);
         Assert.Equal("", errors.ToString());
     }
-
-    protected static GameObject Path(string path)
-    {
-        return GameObject.Find(path);
-    }
 }
